@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SQLString.Tests
+{
+    /// <summary>
+    /// Test helper: while it lives, a timer on the test's thread closes every modal window the
+    /// program opens (message boxes, dialogs, fCommList) and records what each one showed, so no
+    /// test waits on a window under Xvfb. Answer decides the DialogResult of message boxes.
+    /// </summary>
+    internal sealed class ModalCloser : IDisposable
+    {
+        private readonly Timer tmrClose = new Timer { Interval = 50 };
+
+        /// <summary>"title: text" of every modal window closed, in order.</summary>
+        public readonly List<string> Seen = new List<string>();
+
+        /// <summary>Runs on each modal dialog that is not a message box before it is closed.</summary>
+        public Action<Form> OnDialog;
+
+        public DialogResult Answer = DialogResult.OK;
+
+        public ModalCloser()
+        {
+            tmrClose.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo fiText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (fiText != null)
+                    {
+                        Seen.Add(frm.Text + ": " + fiText.GetValue(frm));
+                        frm.DialogResult = Answer;
+                        continue;
+                    }
+                    ListBox lst = frm.Controls.OfType<ListBox>().FirstOrDefault();
+                    Seen.Add(frm.Text + ": " + (lst == null ? "" : string.Join("|", lst.Items.Cast<string>().Where(i => i.Length > 0))));
+                    OnDialog?.Invoke(frm);
+                    frm.Close();
+                }
+            };
+            tmrClose.Start();
+        }
+
+        public void Dispose()
+        {
+            tmrClose.Dispose();
+        }
+    }
+}
