@@ -117,6 +117,35 @@ namespace SQLString.Dialogs
 		{
 			this.Close();
 		}
+		private void cmdGen_Click(object sender, EventArgs e)
+		{
+			// A wrap that is not a number is taken as 0, which generates nothing.
+			int iWrap									= 0;
+			int.TryParse(this.txtWrap.Text, out iWrap);
+			Classes.StringManager SMgr					= new Classes.StringManager();
+			SMgr.StringEvauation						= this.rtfSQLSource.Text;
+			SMgr.Wrap									= iWrap;
+			SMgr.UpperCase								= this.chkCase.Checked;
+			SMgr.UserVariable							= this.txtSQLVar.Text;
+			SMgr.UserLanguage							= this.lstLang.Text;
+			SMgr.UserDataType							= this.lstData.Text;
+			if(SMgr.ProcessSQL())
+			{
+				this.rtfSQLTarget.Text					= SMgr.StringEvauation;
+				this.lblGENCnt.Text						= this.rtfSQLTarget.TextLength.ToString();
+			}
+			else
+			{
+				AppResource.Monitor.sMsg("No code was generated.  Please check the SQL, the Char Wrap width and the Uppercase choice.",MessageBoxIcon.Warning);
+			}
+		}
+		private void cmdReset_Click(object sender, EventArgs e)
+		{
+			// Clearing the source raises its TextChanged, which resets its count and the buttons.
+			this.rtfSQLSource.Clear();
+			this.rtfSQLTarget.Clear();
+			this.lblGENCnt.Text							= "0";
+		}
 		#endregion
 		#region Load event
 		private void fSQLString_Load(object sender, EventArgs e)
@@ -802,6 +831,7 @@ namespace SQLString.Dialogs
             this.cmdReset.TabIndex = 1;
             this.cmdReset.Text = "Reset";
             this.cmdReset.UseVisualStyleBackColor = true;
+            this.cmdReset.Click += new System.EventHandler(this.cmdReset_Click);
             // 
             // cmdGen
             // 
@@ -815,6 +845,7 @@ namespace SQLString.Dialogs
             this.cmdGen.TabIndex = 0;
             this.cmdGen.Text = "Generate";
             this.cmdGen.UseVisualStyleBackColor = true;
+            this.cmdGen.Click += new System.EventHandler(this.cmdGen_Click);
             // 
             // mnuMain
             // 

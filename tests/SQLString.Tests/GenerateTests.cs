@@ -1,0 +1,161 @@
+using System.Linq;
+using System.Windows.Forms;
+using SQLString.Classes;
+using SQLString.Dialogs;
+using Xunit;
+
+namespace SQLString.Tests
+{
+    public class GenerateTests
+    {
+        private const string szQuery = "SELECT A, B\nFROM T_ONE\nWHERE A = 1";
+
+        private static T Find<T>(Form frm, string szName) where T : Control
+        {
+            return (T)frm.Controls.Find(szName, true)[0];
+        }
+
+        /// <summary>Shows the main window with its lists filled as the catalog fills them.</summary>
+        private static fSQLString OpenMain(ModalCloser mc)
+        {
+            fSQLString frm = new fSQLString(null, null);
+            frm.Show();
+            ComboBox lstLang = Find<ComboBox>(frm, "lstLang");
+            lstLang.Items.Clear();
+            lstLang.Items.AddRange(new object[] { "CSharp", "Java" });
+            lstLang.SelectedIndex = 0;
+            ComboBox lstData = Find<ComboBox>(frm, "lstData");
+            lstData.Items.Clear();
+            lstData.Items.AddRange(new object[] { "String", "StringBuilder" });
+            lstData.SelectedIndex = 0;
+            mc.Seen.Clear();
+            return frm;
+        }
+
+        private static StringManager Manager(string szSQL, int iWrap, string szLang, string szType)
+        {
+            return new StringManager { StringEvauation = szSQL, Wrap = iWrap, UserVariable = "sSQL", UserLanguage = szLang, UserDataType = szType };
+        }
+
+        [Fact]
+        public void GenerateWritesTheCodeAndItsCount()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLString frm = OpenMain(mc))
+            {
+                Find<TextBox>(frm, "txtWrap").Text = "20";
+                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+                Assert.Equal(szQuery.Length.ToString(), Find<Label>(frm, "lblSQLCnt").Text);
+                Assert.True(Find<Button>(frm, "cmdGen").Enabled);
+
+                Find<Button>(frm, "cmdGen").PerformClick();
+
+                RichTextBox rtfSQLTarget = Find<RichTextBox>(frm, "rtfSQLTarget");
+                Assert.Equal("String sSQL = string.Empty;\n\nsSQL = \" SELECT A, B FROM\";\nsSQL += \" T_ONE WHERE A = 1\";", rtfSQLTarget.Text);
+                Assert.Equal(rtfSQLTarget.TextLength.ToString(), Find<Label>(frm, "lblGENCnt").Text);
+                Assert.Empty(mc.Seen);
+            }
+        }
+
+        [Fact]
+        public void GenerateWithAWrapThatIsNotANumberWritesNothingAndSaysSo()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLString frm = OpenMain(mc))
+            {
+                Find<TextBox>(frm, "txtWrap").Text = "abc";
+                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+
+                Find<Button>(frm, "cmdGen").PerformClick();
+
+                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLTarget").Text);
+                Assert.Equal("0", Find<Label>(frm, "lblGENCnt").Text);
+                Assert.Single(mc.Seen);
+            }
+        }
+
+        [Fact]
+        public void ResetClearsSourceCodeAndCounts()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLString frm = OpenMain(mc))
+            {
+                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+                Find<Button>(frm, "cmdGen").PerformClick();
+
+                Find<Button>(frm, "cmdReset").PerformClick();
+
+                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLSource").Text);
+                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLTarget").Text);
+                Assert.Equal("0", Find<Label>(frm, "lblSQLCnt").Text);
+                Assert.Equal("0", Find<Label>(frm, "lblGENCnt").Text);
+                Assert.False(Find<Button>(frm, "cmdGen").Enabled);
+            }
+        }
+
+        [Fact]
+        public void FirstOverflowingSegmentAssignsAndTheRestAppend()
+        {
+            StringManager SMgr = Manager(szQuery, 20, "CSharp", "StringBuilder");
+
+            Assert.True(SMgr.ProcessSQL());
+
+            Assert.Equal("System.Text.StringBuilder sSQL = new System.Text.StringBuilder(34,34);\n\n"
+                + "sSQL.Append(\" SELECT A, B FROM\");\n"
+                + "sSQL.Append(\" T_ONE WHERE A = 1\");", SMgr.StringEvauation);
+        }
+
+        [Fact]
+        public void QueryThatFitsOneLineIsOneAppendAndALongWordOverrunsTheWrap()
+        {
+            StringManager SMgr = Manager("SELECT X FROM T_A", 80, "Visual Basic", "String");
+            Assert.True(SMgr.ProcessSQL());
+            Assert.Equal("Dim sSQL As String = string.Empty\n\nsSQL &= \" SELECT X FROM T_A\"", SMgr.StringEvauation);
+
+            SMgr = Manager("SELECT A_VERY_LONG_COLUMN_NAME FROM T", 10, "Java", "StringBuffer");
+            Assert.True(SMgr.ProcessSQL());
+            Assert.Equal("StringBuffer sSQL = new StringBuffer(37);\n\n"
+                + "sSQL.append(\" SELECT\");\n"
+                + "sSQL.append(\" A_VERY_LONG_COLUMN_NAME\");\n"
+                + "sSQL.append(\" FROM T\");", SMgr.StringEvauation);
+        }
+
+        [Fact]
+        public void UppercaseRaisesTheQueryAndABraceGeneratesNothing()
+        {
+            StringManager SMgr = Manager("select a from b", 80, "C/Unix", "String");
+            SMgr.UpperCase = true;
+            Assert.True(SMgr.ProcessSQL());
+            Assert.Equal("char[15] sSQL;\n\nstrcat(sSQL,\" SELECT A FROM B\");", SMgr.StringEvauation);
+
+            SMgr = Manager("select {a} from b", 80, "C/Unix", "String");
+            SMgr.UpperCase = true;
+            Assert.False(SMgr.ProcessSQL());
+        }
+
+        [Theory]
+        [InlineData("CSharp", "String", "String sSQL = string.Empty;")]
+        [InlineData("C++", "StringBuilder", "System::Text::StringBuilder^ sSQL = new System::Text::StringBuilder(8,8);")]
+        [InlineData("C++", "String", "String^ sSQL;")]
+        [InlineData("Java", "StringBuilder", "StringBuilder sSQL = new StringBuilder(8,8);")]
+        [InlineData("Java", "String", "String sSQL = string.Empty;")]
+        [InlineData("Visual Basic", "StringBuilder", "Dim sSQL As New System.Text.StringBuilder(8,8)")]
+        [InlineData("Cobol", "String", "SELECT 1")]
+        public void EachLanguageAndDataTypeHasItsDeclaration(string szLang, string szType, string szFirstLine)
+        {
+            StringManager SMgr = Manager("SELECT 1", 80, szLang, szType);
+
+            Assert.True(SMgr.ProcessSQL());
+
+            Assert.Equal(szFirstLine, SMgr.StringEvauation.Split('\n')[0]);
+        }
+
+        [Fact]
+        public void EmptyQueryZeroOrNegativeWrapGenerateNothing()
+        {
+            Assert.False(Manager("   ", 80, "CSharp", "String").ProcessSQL());
+            Assert.False(Manager("SELECT 1", 0, "CSharp", "String").ProcessSQL());
+            Assert.False(Manager("SELECT 1", -5, "CSharp", "String").ProcessSQL());
+        }
+    }
+}
