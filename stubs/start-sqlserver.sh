@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the SQL Server stand-in (stubs/SqlServer) for runs and tests on this machine: MariaDB
-# (installed and started when missing), the catalog and its SQL login, then the stand-in on
+# (installed and started when missing), the catalog, its SQL login and T_FRAMEWORK, then the stand-in on
 # 127.0.0.1:$SQLSTUB_PORT, in the background; returns once it accepts connections.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -17,6 +17,8 @@ mariadb-admin ping >/dev/null 2>&1 || service mariadb start
 mariadb -e "CREATE DATABASE IF NOT EXISTS \`$catalog\`;
     CREATE USER IF NOT EXISTS '$login'@'%' IDENTIFIED BY '$password';
     GRANT ALL ON \`$catalog\`.* TO '$login'@'%';"
+mariadb "$catalog" -e "SELECT 1 FROM T_FRAMEWORK LIMIT 1" >/dev/null 2>&1 \
+    || mariadb "$catalog" <"$here/../src/Database/T_FRAMEWORK.sql"
 
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
     dotnet build -c Release -o "$here/SqlServer/bin/out" "$here/SqlServer" >/dev/null

@@ -93,8 +93,8 @@ namespace SQLString.Classes
 
         /// <summary>
         /// Runs before szSQLDropTables because SQL Server refuses to drop a table that a foreign
-        /// key still references. A constraint that does not exist raises a SqlException, which
-        /// stops the whole rebuild.
+        /// key still references. A constraint that does not exist raises a SqlException; that
+        /// statement is listed and the rebuild goes on.
         /// </summary>
         private string[] szSQLDropConstraints = 
         {
@@ -287,8 +287,8 @@ namespace SQLString.Classes
             try
             {
                 // Six slots cover the five drop statements. A statement's slot is filled only if
-                // it reports a row count other than -1, and unused slots stay empty in the list
-                // window.
+                // it fails or reports a row count other than -1, and unused slots stay empty in the
+                // list window.
                 string[] retCnst =
                     {
                         string.Empty,
@@ -313,10 +313,18 @@ namespace SQLString.Classes
                 {
                     szSQL = szConstraint.Trim();
                     sqlcmd.CommandText = szSQL;
-                    ret = sqlcmd.ExecuteNonQuery();
+                    try
+                    {
+                        ret = sqlcmd.ExecuteNonQuery();
+                    }
+                    catch (SqlException)
+                    {
+                        // A missing constraint fails here; it is recorded like a count and the
+                        // drop phase goes on.
+                        ret = 0;
+                    }
                     // ExecuteNonQuery returns -1 for DDL such as ALTER TABLE, so any other value
-                    // is recorded for display. A real failure throws instead and reaches the catch
-                    // blocks.
+                    // is recorded for display.
                     if (ret != -1)
                     {
                         retCnst[iCol] = szConstraint.Trim();
@@ -399,9 +407,16 @@ namespace SQLString.Classes
                 {
                     szSQL = szTable.Trim();
                     sqlcmd.CommandText = szSQL;
-                    // As with constraints, a missing table throws a SqlException, and false
-                    // returned to RebuildDB stops the rebuild.
-                    ret = sqlcmd.ExecuteNonQuery();
+                    // As with constraints, a missing table throws a SqlException; it is recorded
+                    // and the drop phase goes on.
+                    try
+                    {
+                        ret = sqlcmd.ExecuteNonQuery();
+                    }
+                    catch (SqlException)
+                    {
+                        ret = 0;
+                    }
                     if (ret != -1)
                     {
                         retTbl[iCol] = szTable.Trim();

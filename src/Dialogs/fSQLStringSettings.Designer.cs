@@ -439,7 +439,7 @@ namespace SQLString.Dialogs
             this.tblyProperties.Controls.Add(this.txtDBServer, 0, 1);
             this.tblyProperties.Controls.Add(this.label2, 1, 0);
             this.tblyProperties.Controls.Add(this.label1, 0, 0);
-            this.tblyProperties.Controls.Add(this.txtDBCatalog, 0, 1);
+            this.tblyProperties.Controls.Add(this.txtDBCatalog, 1, 1);
             this.tblyProperties.Dock = DockStyle.Fill;
             this.tblyProperties.Location = new Point(0, 0);
             this.tblyProperties.Name = "tblyProperties";

@@ -59,7 +59,7 @@ namespace SQLString.Properties {
         }
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Integrated")]
         public string DatabaseAccessMethod {
             get {
                 return ((string)(this["DatabaseAccessMethod"]));

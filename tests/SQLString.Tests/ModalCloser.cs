@@ -17,7 +17,7 @@ namespace SQLString.Tests
     {
         private readonly Timer tmrClose = new Timer { Interval = 50 };
 
-        /// <summary>"title: text" of every modal window closed, in order.</summary>
+        /// <summary>The text of every message box, "name title: items" of every other modal window, in order.</summary>
         public readonly List<string> Seen = new List<string>();
 
         /// <summary>Runs on each modal dialog that is not a message box before it is closed.</summary>
@@ -34,12 +34,12 @@ namespace SQLString.Tests
                     FieldInfo fiText = frm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (fiText != null)
                     {
-                        Seen.Add(frm.Text + ": " + fiText.GetValue(frm));
+                        Seen.Add((string)fiText.GetValue(frm));
                         frm.DialogResult = Answer;
                         continue;
                     }
                     ListBox lst = frm.Controls.OfType<ListBox>().FirstOrDefault();
-                    Seen.Add(frm.Text + ": " + (lst == null ? "" : string.Join("|", lst.Items.Cast<string>().Where(i => i.Length > 0))));
+                    Seen.Add(frm.Name + " " + frm.Text + ": " + (lst == null ? "" : string.Join("|", lst.Items.Cast<string>().Where(i => i.Length > 0))));
                     OnDialog?.Invoke(frm);
                     frm.Close();
                 }

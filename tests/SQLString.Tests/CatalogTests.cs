@@ -1,0 +1,217 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using SQLString.Classes;
+using SQLString.Dialogs;
+using Xunit;
+
+namespace SQLString.Tests
+{
+    /// <summary>
+    /// The database jobs through the SQL Server stand-in (stubs/start-sqlserver.sh), with its
+    /// catalog sqlstring and SQL login sqlstring.
+    /// </summary>
+    public class CatalogTests
+    {
+        private const string szPassword = "sqlstring_pwd";
+
+        private static void SaveLogin(string szPwd)
+        {
+            Properties.Settings mUser = new Properties.Settings();
+            mUser.DatabaseServer = "localhost";
+            mUser.DatabaseCatalog = "sqlstring";
+            mUser.DatabaseUserID = "sqlstring";
+            mUser.DatabaseUserPassword = szPwd;
+            mUser.DatabaseAccessMethod = SecurityOption.UserDefined.ToString();
+            mUser.Save();
+        }
+
+        private static int Count(string szSQL)
+        {
+            using (SqlConnection conn = new SqlConnection("Data Source=localhost;Initial Catalog=sqlstring;User ID=sqlstring;Password=" + szPassword))
+            {
+                conn.Open();
+                return Convert.ToInt32(new SqlCommand(szSQL, conn).ExecuteScalar());
+            }
+        }
+
+        /// <summary>Drops the rebuild's six tables, children first, so the catalog is empty again.</summary>
+        private static void DropTables()
+        {
+            using (SqlConnection conn = new SqlConnection("Data Source=localhost;Initial Catalog=sqlstring;User ID=sqlstring;Password=" + szPassword))
+            {
+                conn.Open();
+                foreach (string szTable in new DatabaseObjects(null, null).DBOTableObjectCollection)
+                {
+                    try
+                    {
+                        new SqlCommand("DROP TABLE " + szTable, conn).ExecuteNonQuery();
+                    }
+                    catch (SqlException)
+                    {
+                    }
+                }
+            }
+        }
+
+        private static void AssertCatalogIsBuilt()
+        {
+            Assert.Equal(8, Count("SELECT COUNT(*) FROM T_LANG"));
+            Assert.Equal(10, Count("SELECT COUNT(*) FROM T_SQLSTRING_PROJECT_TYPES"));
+            Assert.Equal(4, Count("SELECT COUNT(*) FROM T_DATA_TYPES"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM T_SQLSTRING_PROJECT") + Count("SELECT COUNT(*) FROM T_SQLSTRING") + Count("SELECT COUNT(*) FROM T_SQLSTRING_CODE"));
+            Assert.Equal(5, Count("SELECT COUNT(*) FROM INFORMATION_SCHEMA.REFERENTIAL_CONSTRAINTS"));
+        }
+
+        private static T Find<T>(Form frm, string szName) where T : Control
+        {
+            return (T)frm.Controls.Find(szName, true)[0];
+        }
+
+        [Fact]
+        public void CreateNewDbBuildsAnEmptyCatalogAndAgainAFullOne()
+        {
+            SaveLogin(szPassword);
+            DropTables();
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+            {
+                frm.Show();
+                Assert.True(Find<Button>(frm, "cmdCreateDB").Enabled);
+
+                Find<Button>(frm, "cmdCreateDB").PerformClick();
+
+                AssertCatalogIsBuilt();
+                Assert.Equal(4, mc.Seen.Count);
+                Assert.StartsWith("fCommList Constraint(s) Erroring During the Drop Phase: ALTER TABLE", mc.Seen[0]);
+                Assert.StartsWith("fCommList Table(s) Erroring During the Drop Phase: DROP TABLE", mc.Seen[2]);
+
+                mc.Seen.Clear();
+                mc.Answer = DialogResult.Yes;
+                Find<Button>(frm, "cmdCreateDB").PerformClick();
+
+                AssertCatalogIsBuilt();
+                Assert.Equal(new[] { "There are DB Objects in the current database which will be lost.  Continue with Creation Operation?" }, mc.Seen);
+            }
+        }
+
+        [Fact]
+        public void StartFillsTheListsFromTheCatalog()
+        {
+            SaveLogin(szPassword);
+            using (ModalCloser mc = new ModalCloser())
+            {
+                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+                {
+                    frm.GetSQLConnectString();
+                    new DatabaseObjects(frm, new SQLResource()).RebuildDB();
+                }
+                mc.Seen.Clear();
+                using (fSQLString frm = new fSQLString(null, null))
+                {
+                    frm.Show();
+
+                    Assert.Empty(mc.Seen);
+                    ComboBox lstLang = Find<ComboBox>(frm, "lstLang");
+                    Assert.Equal(new[] { "C++", "C/Unix", "CSharp", "Java", "Visual Basic" }, lstLang.Items.Cast<string>());
+                    Assert.Equal(new[] { "String", "StringBuffer", "StringBuilder" }, Find<ComboBox>(frm, "lstData").Items.Cast<string>());
+                    Assert.Equal(3, Find<ComboBox>(frm, "lstframe").Items.Count);
+                    Assert.Equal(0, lstLang.SelectedIndex);
+                    Assert.Equal(0, Find<ComboBox>(frm, "lstData").SelectedIndex);
+                    Assert.Equal(0, Find<ComboBox>(frm, "lstframe").SelectedIndex);
+                }
+            }
+        }
+
+        [Fact]
+        public void StartWithNoCatalogSavedWarnsAndOpensDatabaseProperties()
+        {
+            SaveLogin(szPassword);
+            Properties.Settings mUser = new Properties.Settings();
+            mUser.DatabaseCatalog = string.Empty;
+            mUser.Save();
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLString frm = new fSQLString(null, null))
+            {
+                frm.Show();
+
+                Assert.Equal("SQLString Settings not established.  Please enter the required information.", mc.Seen[0]);
+                Assert.Contains(mc.Seen, s => s.StartsWith("fSQLStringSettings"));
+                Assert.Empty(Find<ComboBox>(frm, "lstLang").Items);
+            }
+            SaveLogin(szPassword);
+        }
+
+        [Fact]
+        public void SaveWithASqlLoginSavesVerifiesAndIsShownAgain()
+        {
+            SaveLogin("wrong");
+            using (ModalCloser mc = new ModalCloser())
+            {
+                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+                {
+                    frm.Show();
+                    mc.Seen.Clear();
+                    Find<TextBox>(frm, "txtDBServer").Text = "localhost";
+                    Find<TextBox>(frm, "txtDBCatalog").Text = "sqlstring";
+                    Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+                    Assert.True(Find<TextBox>(frm, "txtUserID").Enabled);
+                    Find<TextBox>(frm, "txtUserID").Text = "sqlstring";
+                    Find<TextBox>(frm, "txtUserPWD").Text = szPassword;
+
+                    Find<Button>(frm, "cmdSave").PerformClick();
+
+                    Assert.Equal("SQL Server Connection Verified for Provided Parameters.", mc.Seen[0]);
+                    Assert.True(Find<Button>(frm, "cmdCreateDB").Enabled);
+                }
+                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+                {
+                    frm.Show();
+                    Assert.Equal("localhost/sqlstring/sqlstring", Find<TextBox>(frm, "txtDBServer").Text + "/" + Find<TextBox>(frm, "txtDBCatalog").Text + "/" + Find<TextBox>(frm, "txtUserID").Text);
+                    Assert.Equal(CheckState.Unchecked, Find<CheckBox>(frm, "chkSecurityOpt").CheckState);
+
+                    Find<CheckBox>(frm, "chkSecurityOpt").Checked = true;
+                    Assert.False(Find<TextBox>(frm, "txtUserID").Enabled);
+                    Assert.False(Find<TextBox>(frm, "txtUserPWD").Enabled);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("txtDBCatalog", "Please provide the Database CATALOG for the Database Connection.")]
+        [InlineData("txtDBServer", "Please provide the Database SERVER for the Database Connection.")]
+        [InlineData("txtUserID", "For the Security Option chosen, please provide the User Id for the Database Connection.")]
+        [InlineData("txtUserPWD", "For the Security Option chosen, please provide the User Password for the Database Connection.")]
+        public void SaveStopsAtEachEmptyField(string szBox, string szMessage)
+        {
+            SaveLogin(szPassword);
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+            {
+                frm.Show();
+                mc.Seen.Clear();
+                Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+                Find<TextBox>(frm, szBox).Text = string.Empty;
+
+                Find<Button>(frm, "cmdSave").PerformClick();
+
+                Assert.Equal(new[] { szMessage }, mc.Seen);
+            }
+            SaveLogin(szPassword);
+        }
+
+        [Fact]
+        public void WrongPasswordLeavesTheConnectStringEmpty()
+        {
+            SaveLogin("wrong");
+            using (ModalCloser mc = new ModalCloser())
+            using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+            {
+                Assert.Equal(string.Empty, frm.GetSQLConnectString());
+                Assert.StartsWith("The Information Provided for the Database Parameters, did not allow a Connection", mc.Seen.Single());
+            }
+            SaveLogin(szPassword);
+        }
+    }
+}
