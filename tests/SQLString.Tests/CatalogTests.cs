@@ -15,6 +15,7 @@ namespace SQLString.Tests
     public class CatalogTests
     {
         private const string szPassword = "sqlstring_pwd";
+        private const string szConnect = "Data Source=localhost;Initial Catalog=sqlstring;User ID=sqlstring;Password=" + szPassword;
 
         private static void SaveLogin(string szPwd)
         {
@@ -29,7 +30,7 @@ namespace SQLString.Tests
 
         private static int Count(string szSQL)
         {
-            using (SqlConnection conn = new SqlConnection("Data Source=localhost;Initial Catalog=sqlstring;User ID=sqlstring;Password=" + szPassword))
+            using (SqlConnection conn = new SqlConnection(szConnect))
             {
                 conn.Open();
                 return Convert.ToInt32(new SqlCommand(szSQL, conn).ExecuteScalar());
@@ -39,7 +40,7 @@ namespace SQLString.Tests
         /// <summary>Drops the rebuild's six tables, children first, so the catalog is empty again.</summary>
         private static void DropTables()
         {
-            using (SqlConnection conn = new SqlConnection("Data Source=localhost;Initial Catalog=sqlstring;User ID=sqlstring;Password=" + szPassword))
+            using (SqlConnection conn = new SqlConnection(szConnect))
             {
                 conn.Open();
                 foreach (string szTable in new DatabaseObjects(null, null).DBOTableObjectCollection)
@@ -64,11 +65,6 @@ namespace SQLString.Tests
             Assert.Equal(5, Count("SELECT COUNT(*) FROM INFORMATION_SCHEMA.REFERENTIAL_CONSTRAINTS"));
         }
 
-        private static T Find<T>(Form frm, string szName) where T : Control
-        {
-            return (T)frm.Controls.Find(szName, true)[0];
-        }
-
         [Fact]
         public void CreateNewDbBuildsAnEmptyCatalogAndAgainAFullOne()
         {
@@ -78,9 +74,9 @@ namespace SQLString.Tests
             using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
             {
                 frm.Show();
-                Assert.True(Find<Button>(frm, "cmdCreateDB").Enabled);
+                Assert.True(FormControls.Find<Button>(frm, "cmdCreateDB").Enabled);
 
-                Find<Button>(frm, "cmdCreateDB").PerformClick();
+                FormControls.Find<Button>(frm, "cmdCreateDB").PerformClick();
 
                 AssertCatalogIsBuilt();
                 Assert.Equal(4, mc.Seen.Count);
@@ -89,7 +85,7 @@ namespace SQLString.Tests
 
                 mc.Seen.Clear();
                 mc.Answer = DialogResult.Yes;
-                Find<Button>(frm, "cmdCreateDB").PerformClick();
+                FormControls.Find<Button>(frm, "cmdCreateDB").PerformClick();
 
                 AssertCatalogIsBuilt();
                 Assert.Equal(new[] { "There are DB Objects in the current database which will be lost.  Continue with Creation Operation?" }, mc.Seen);
@@ -113,13 +109,13 @@ namespace SQLString.Tests
                     frm.Show();
 
                     Assert.Empty(mc.Seen);
-                    ComboBox lstLang = Find<ComboBox>(frm, "lstLang");
+                    ComboBox lstLang = FormControls.Find<ComboBox>(frm, "lstLang");
                     Assert.Equal(new[] { "C++", "C/Unix", "CSharp", "Java", "Visual Basic" }, lstLang.Items.Cast<string>());
-                    Assert.Equal(new[] { "String", "StringBuffer", "StringBuilder" }, Find<ComboBox>(frm, "lstData").Items.Cast<string>());
-                    Assert.Equal(3, Find<ComboBox>(frm, "lstframe").Items.Count);
+                    Assert.Equal(new[] { "String", "StringBuffer", "StringBuilder" }, FormControls.Find<ComboBox>(frm, "lstData").Items.Cast<string>());
+                    Assert.Equal(3, FormControls.Find<ComboBox>(frm, "lstframe").Items.Count);
                     Assert.Equal(0, lstLang.SelectedIndex);
-                    Assert.Equal(0, Find<ComboBox>(frm, "lstData").SelectedIndex);
-                    Assert.Equal(0, Find<ComboBox>(frm, "lstframe").SelectedIndex);
+                    Assert.Equal(0, FormControls.Find<ComboBox>(frm, "lstData").SelectedIndex);
+                    Assert.Equal(0, FormControls.Find<ComboBox>(frm, "lstframe").SelectedIndex);
                 }
             }
         }
@@ -138,7 +134,7 @@ namespace SQLString.Tests
 
                 Assert.Equal("SQLString Settings not established.  Please enter the required information.", mc.Seen[0]);
                 Assert.Contains(mc.Seen, s => s.StartsWith("fSQLStringSettings"));
-                Assert.Empty(Find<ComboBox>(frm, "lstLang").Items);
+                Assert.Empty(FormControls.Find<ComboBox>(frm, "lstLang").Items);
             }
             SaveLogin(szPassword);
         }
@@ -153,27 +149,27 @@ namespace SQLString.Tests
                 {
                     frm.Show();
                     mc.Seen.Clear();
-                    Find<TextBox>(frm, "txtDBServer").Text = "localhost";
-                    Find<TextBox>(frm, "txtDBCatalog").Text = "sqlstring";
-                    Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
-                    Assert.True(Find<TextBox>(frm, "txtUserID").Enabled);
-                    Find<TextBox>(frm, "txtUserID").Text = "sqlstring";
-                    Find<TextBox>(frm, "txtUserPWD").Text = szPassword;
+                    FormControls.Find<TextBox>(frm, "txtDBServer").Text = "localhost";
+                    FormControls.Find<TextBox>(frm, "txtDBCatalog").Text = "sqlstring";
+                    FormControls.Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+                    Assert.True(FormControls.Find<TextBox>(frm, "txtUserID").Enabled);
+                    FormControls.Find<TextBox>(frm, "txtUserID").Text = "sqlstring";
+                    FormControls.Find<TextBox>(frm, "txtUserPWD").Text = szPassword;
 
-                    Find<Button>(frm, "cmdSave").PerformClick();
+                    FormControls.Find<Button>(frm, "cmdSave").PerformClick();
 
                     Assert.Equal("SQL Server Connection Verified for Provided Parameters.", mc.Seen[0]);
-                    Assert.True(Find<Button>(frm, "cmdCreateDB").Enabled);
+                    Assert.True(FormControls.Find<Button>(frm, "cmdCreateDB").Enabled);
                 }
                 using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
                 {
                     frm.Show();
-                    Assert.Equal("localhost/sqlstring/sqlstring", Find<TextBox>(frm, "txtDBServer").Text + "/" + Find<TextBox>(frm, "txtDBCatalog").Text + "/" + Find<TextBox>(frm, "txtUserID").Text);
-                    Assert.Equal(CheckState.Unchecked, Find<CheckBox>(frm, "chkSecurityOpt").CheckState);
+                    Assert.Equal("localhost/sqlstring/sqlstring", FormControls.Find<TextBox>(frm, "txtDBServer").Text + "/" + FormControls.Find<TextBox>(frm, "txtDBCatalog").Text + "/" + FormControls.Find<TextBox>(frm, "txtUserID").Text);
+                    Assert.Equal(CheckState.Unchecked, FormControls.Find<CheckBox>(frm, "chkSecurityOpt").CheckState);
 
-                    Find<CheckBox>(frm, "chkSecurityOpt").Checked = true;
-                    Assert.False(Find<TextBox>(frm, "txtUserID").Enabled);
-                    Assert.False(Find<TextBox>(frm, "txtUserPWD").Enabled);
+                    FormControls.Find<CheckBox>(frm, "chkSecurityOpt").Checked = true;
+                    Assert.False(FormControls.Find<TextBox>(frm, "txtUserID").Enabled);
+                    Assert.False(FormControls.Find<TextBox>(frm, "txtUserPWD").Enabled);
                 }
             }
         }
@@ -191,10 +187,10 @@ namespace SQLString.Tests
             {
                 frm.Show();
                 mc.Seen.Clear();
-                Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
-                Find<TextBox>(frm, szBox).Text = string.Empty;
+                FormControls.Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+                FormControls.Find<TextBox>(frm, szBox).Text = string.Empty;
 
-                Find<Button>(frm, "cmdSave").PerformClick();
+                FormControls.Find<Button>(frm, "cmdSave").PerformClick();
 
                 Assert.Equal(new[] { szMessage }, mc.Seen);
             }

@@ -10,21 +10,16 @@ namespace SQLString.Tests
     {
         private const string szQuery = "SELECT A, B\nFROM T_ONE\nWHERE A = 1";
 
-        private static T Find<T>(Form frm, string szName) where T : Control
-        {
-            return (T)frm.Controls.Find(szName, true)[0];
-        }
-
         /// <summary>Shows the main window with its lists filled as the catalog fills them.</summary>
         private static fSQLString OpenMain(ModalCloser mc)
         {
             fSQLString frm = new fSQLString(null, null);
             frm.Show();
-            ComboBox lstLang = Find<ComboBox>(frm, "lstLang");
+            ComboBox lstLang = FormControls.Find<ComboBox>(frm, "lstLang");
             lstLang.Items.Clear();
             lstLang.Items.AddRange(new object[] { "CSharp", "Java" });
             lstLang.SelectedIndex = 0;
-            ComboBox lstData = Find<ComboBox>(frm, "lstData");
+            ComboBox lstData = FormControls.Find<ComboBox>(frm, "lstData");
             lstData.Items.Clear();
             lstData.Items.AddRange(new object[] { "String", "StringBuilder" });
             lstData.SelectedIndex = 0;
@@ -43,16 +38,16 @@ namespace SQLString.Tests
             using (ModalCloser mc = new ModalCloser())
             using (fSQLString frm = OpenMain(mc))
             {
-                Find<TextBox>(frm, "txtWrap").Text = "20";
-                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
-                Assert.Equal(szQuery.Length.ToString(), Find<Label>(frm, "lblSQLCnt").Text);
-                Assert.True(Find<Button>(frm, "cmdGen").Enabled);
+                FormControls.Find<TextBox>(frm, "txtWrap").Text = "20";
+                FormControls.Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+                Assert.Equal(szQuery.Length.ToString(), FormControls.Find<Label>(frm, "lblSQLCnt").Text);
+                Assert.True(FormControls.Find<Button>(frm, "cmdGen").Enabled);
 
-                Find<Button>(frm, "cmdGen").PerformClick();
+                FormControls.Find<Button>(frm, "cmdGen").PerformClick();
 
-                RichTextBox rtfSQLTarget = Find<RichTextBox>(frm, "rtfSQLTarget");
+                RichTextBox rtfSQLTarget = FormControls.Find<RichTextBox>(frm, "rtfSQLTarget");
                 Assert.Equal("String sSQL = string.Empty;\n\nsSQL = \" SELECT A, B FROM\";\nsSQL += \" T_ONE WHERE A = 1\";", rtfSQLTarget.Text);
-                Assert.Equal(rtfSQLTarget.TextLength.ToString(), Find<Label>(frm, "lblGENCnt").Text);
+                Assert.Equal(rtfSQLTarget.TextLength.ToString(), FormControls.Find<Label>(frm, "lblGENCnt").Text);
                 Assert.Empty(mc.Seen);
             }
         }
@@ -63,13 +58,13 @@ namespace SQLString.Tests
             using (ModalCloser mc = new ModalCloser())
             using (fSQLString frm = OpenMain(mc))
             {
-                Find<TextBox>(frm, "txtWrap").Text = "abc";
-                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+                FormControls.Find<TextBox>(frm, "txtWrap").Text = "abc";
+                FormControls.Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
 
-                Find<Button>(frm, "cmdGen").PerformClick();
+                FormControls.Find<Button>(frm, "cmdGen").PerformClick();
 
-                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLTarget").Text);
-                Assert.Equal("0", Find<Label>(frm, "lblGENCnt").Text);
+                Assert.Equal(string.Empty, FormControls.Find<RichTextBox>(frm, "rtfSQLTarget").Text);
+                Assert.Equal("0", FormControls.Find<Label>(frm, "lblGENCnt").Text);
                 Assert.Single(mc.Seen);
             }
         }
@@ -80,16 +75,16 @@ namespace SQLString.Tests
             using (ModalCloser mc = new ModalCloser())
             using (fSQLString frm = OpenMain(mc))
             {
-                Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
-                Find<Button>(frm, "cmdGen").PerformClick();
+                FormControls.Find<RichTextBox>(frm, "rtfSQLSource").Text = szQuery;
+                FormControls.Find<Button>(frm, "cmdGen").PerformClick();
 
-                Find<Button>(frm, "cmdReset").PerformClick();
+                FormControls.Find<Button>(frm, "cmdReset").PerformClick();
 
-                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLSource").Text);
-                Assert.Equal(string.Empty, Find<RichTextBox>(frm, "rtfSQLTarget").Text);
-                Assert.Equal("0", Find<Label>(frm, "lblSQLCnt").Text);
-                Assert.Equal("0", Find<Label>(frm, "lblGENCnt").Text);
-                Assert.False(Find<Button>(frm, "cmdGen").Enabled);
+                Assert.Equal(string.Empty, FormControls.Find<RichTextBox>(frm, "rtfSQLSource").Text);
+                Assert.Equal(string.Empty, FormControls.Find<RichTextBox>(frm, "rtfSQLTarget").Text);
+                Assert.Equal("0", FormControls.Find<Label>(frm, "lblSQLCnt").Text);
+                Assert.Equal("0", FormControls.Find<Label>(frm, "lblGENCnt").Text);
+                Assert.False(FormControls.Find<Button>(frm, "cmdGen").Enabled);
             }
         }
 

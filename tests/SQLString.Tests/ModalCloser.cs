@@ -52,4 +52,13 @@ namespace SQLString.Tests
             tmrClose.Dispose();
         }
     }
+
+    internal static class FormControls
+    {
+        /// <summary>The control of that name anywhere on the form.</summary>
+        public static T Find<T>(Form frm, string szName) where T : Control
+        {
+            return (T)frm.Controls.Find(szName, true)[0];
+        }
+    }
 }
