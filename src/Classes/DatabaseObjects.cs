@@ -319,7 +319,7 @@ namespace SQLString.Classes
                     }
                     catch (SqlException)
                     {
-                        // A missing constraint fails here; it is recorded like a count and the
+                        // A missing constraint fails here; it is listed like an unexpected count and the
                         // drop phase goes on.
                         ret = 0;
                     }
