@@ -145,7 +145,7 @@ namespace SQLString.Dialogs
             SqlConnection connection = new SqlConnection(this.Connection);
             try
             {
-                string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('T_DATABASE','T_LANG','T_SQLSTRING','T_SQLSTRING_CODE','T_SQLSTRING_PROJECT','T_SQLSTRING_PROJECT_TYPES')";
+                string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('T_DATA_TYPES','T_LANG','T_SQLSTRING','T_SQLSTRING_CODE','T_SQLSTRING_PROJECT','T_SQLSTRING_PROJECT_TYPES')";
                 int num = 0;
                 SqlCommand command = new SqlCommand(cmdText)
                 {

@@ -56,6 +56,17 @@ namespace SQLString.Tests
             }
         }
 
+        /// <summary>Rebuilds the six tables with the saved login, as Create New DB does.</summary>
+        private static void BuildCatalog()
+        {
+            SaveLogin(szPassword);
+            using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+            {
+                frm.GetSQLConnectString();
+                new DatabaseObjects(frm, new SQLResource()).RebuildDB();
+            }
+        }
+
         private static void AssertCatalogIsBuilt()
         {
             Assert.Equal(8, Count("SELECT COUNT(*) FROM T_LANG"));
@@ -95,14 +106,9 @@ namespace SQLString.Tests
         [Fact]
         public void StartFillsTheListsFromTheCatalog()
         {
-            SaveLogin(szPassword);
             using (ModalCloser mc = new ModalCloser())
             {
-                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
-                {
-                    frm.GetSQLConnectString();
-                    new DatabaseObjects(frm, new SQLResource()).RebuildDB();
-                }
+                BuildCatalog();
                 mc.Seen.Clear();
                 using (fSQLString frm = new fSQLString(null, null))
                 {
@@ -142,9 +148,10 @@ namespace SQLString.Tests
         [Fact]
         public void SaveWithASqlLoginSavesVerifiesAndIsShownAgain()
         {
-            SaveLogin("wrong");
             using (ModalCloser mc = new ModalCloser())
             {
+                BuildCatalog();
+                SaveLogin("wrong");
                 using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
                 {
                     frm.Show();
@@ -158,7 +165,7 @@ namespace SQLString.Tests
 
                     FormControls.Find<Button>(frm, "cmdSave").PerformClick();
 
-                    Assert.Equal("SQL Server Connection Verified for Provided Parameters.", mc.Seen[0]);
+                    Assert.Equal(new[] { "SQL Server Connection Verified for Provided Parameters." }, mc.Seen);
                     Assert.True(FormControls.Find<Button>(frm, "cmdCreateDB").Enabled);
                 }
                 using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
@@ -171,6 +178,31 @@ namespace SQLString.Tests
                     Assert.False(FormControls.Find<TextBox>(frm, "txtUserID").Enabled);
                     Assert.False(FormControls.Find<TextBox>(frm, "txtUserPWD").Enabled);
                 }
+            }
+        }
+
+        [Fact]
+        public void SaveNamesTheTableMissingFromTheCatalog()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            {
+                BuildCatalog();
+                using (SqlConnection conn = new SqlConnection(szConnect))
+                {
+                    conn.Open();
+                    new SqlCommand("DROP TABLE T_SQLSTRING_CODE", conn).ExecuteNonQuery();
+                }
+                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+                {
+                    frm.Show();
+                    mc.Seen.Clear();
+                    FormControls.Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+
+                    FormControls.Find<Button>(frm, "cmdSave").PerformClick();
+
+                    Assert.Equal(new[] { "SQL Server Connection Verified for Provided Parameters.", "The SQL String System has 1 table objects which are missing from the configuration.  Please check the setup.", "fCommList Missing Table Objects: T_SQLSTRING_CODE" }, mc.Seen);
+                }
+                BuildCatalog();
             }
         }
 
