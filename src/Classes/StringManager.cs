@@ -106,9 +106,10 @@ namespace SQLString.Classes
                 case cSharp:
                     if (string.Compare(UserDataType, "StringBuilder") == 0 )
                     {
-                        // Both constructor arguments are the length of the trimmed query before
-                        // line breaks are replaced, for example 40 for a 40-character query.
-                        sPreOutContainer = "System.Text.StringBuilder " + UserVariable + " = new System.Text.StringBuilder(" + StringEvauation.Length.ToString() + "," + StringEvauation.Length.ToString() + ");\n\n";
+                        // The capacity is the length of the trimmed query before line breaks are
+                        // replaced, for example 40 for a 40-character query. No maximum is given:
+                        // the leading space of each segment makes the text one longer.
+                        sPreOutContainer = "System.Text.StringBuilder " + UserVariable + " = new System.Text.StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
                         sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ");\n";
@@ -124,9 +125,9 @@ namespace SQLString.Classes
                 case cpp:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "System::Text::StringBuilder^ " + UserVariable + " = new System::Text::StringBuilder(" + StringEvauation.Length.ToString() + "," + StringEvauation.Length.ToString() + ");\n\n";
-                        sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
+                        sPreOutContainer = "System::Text::StringBuilder^ " + UserVariable + " = gcnew System::Text::StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
+                        sFirstPart  = UserVariable + "->Append(" + string.Format("{0}", '\"');
+                        sNextPart   = UserVariable.Trim() + "->Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ");\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
@@ -150,14 +151,14 @@ namespace SQLString.Classes
                     // set above are kept.
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "StringBuilder " + UserVariable + " = new StringBuilder(" + StringEvauation.Length.ToString() + "," + StringEvauation.Length.ToString() + ");\n\n";
+                        sPreOutContainer = "StringBuilder " + UserVariable + " = new StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
                         sFirstPart = UserVariable + ".append(" + string.Format("{0}", '\"');
                         sNextPart = UserVariable.Trim() + ".append(" + string.Format("{0}", '\"');
                         sEndOfLine = string.Format("{0}", '\"') + ");\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
                     {
-                        sPreOutContainer = "String " + UserVariable + " = string.Empty;\n\n";
+                        sPreOutContainer = "String " + UserVariable + " = \"\";\n\n";
                         sFirstPart  = UserVariable + " = " + string.Format("{0}", '\"');
                         sNextPart   = UserVariable + " += " + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ";\n";
@@ -166,8 +167,9 @@ namespace SQLString.Classes
                 case cUnix:
                     if (string.Compare(UserDataType, "String") == 0)
                     {
-                        // The array size is the query length, with no room for a terminator.
-                        sPreOutContainer    = "char[" + StringEvauation.Length.ToString() + "] " + UserVariable + ";\n\n";
+                        // The array holds the query, the leading space of the first segment and
+                        // the terminator, and starts empty for strcat.
+                        sPreOutContainer    = "char " + UserVariable + "[" + (StringEvauation.Length + 2).ToString() + "] = \"\";\n\n";
                         sFirstPart          = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
                         sNextPart           = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
                         sEndOfLine          = string.Format("{0}", '\"') + ");\n";
@@ -176,7 +178,7 @@ namespace SQLString.Classes
                 case msvb:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "Dim " + UserVariable + " As New System.Text.StringBuilder(" + StringEvauation.Length.ToString() + "," + StringEvauation.Length.ToString() + ")\n\n";
+                        sPreOutContainer = "Dim " + UserVariable + " As New System.Text.StringBuilder(" + StringEvauation.Length.ToString() + ")\n\n";
                         sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ")\n";
@@ -211,17 +213,17 @@ namespace SQLString.Classes
                 if ((string.IsNullOrEmpty(StringEvauation) == false) && (Wrap > 0))
                 {
                     int iOneTimePass        = 0;
-                    // Each line break becomes a space, so "A\r\nB" becomes "A  B", and the empty
-                    // item between the two spaces is kept on the split below.
-                    StringEvauation = StringEvauation.Replace("\n", " ").Replace("\r", " ").Replace("\r\n", " ").Replace("\n\r", " ");
+                    // Each line break becomes one space, so "A\r\nB" becomes "A B".
+                    StringEvauation = StringEvauation.Replace("\r\n", " ").Replace("\n\r", " ").Replace("\n", " ").Replace("\r", " ");
 
                     // make all of the string uppercase
                     if (UpperCase == true)
                     {
-                        // Format with no arguments still parses braces, so a query holding "{" or
-                        // "}" can throw here and the method then returns false.
-                        StringEvauation = string.Format(StringEvauation, new object[0]).ToUpper();
+                        StringEvauation = StringEvauation.ToUpper();
                     }
+
+                    // Quotes and backslashes are escaped for the string literals of the language.
+                    StringEvauation = (UserLanguage.ToLower() == msvb) ? StringEvauation.Replace("\"", "\"\"") : StringEvauation.Replace("\\", "\\\\").Replace("\"", "\\\"");
 
                     string[] vectorEval = StringEvauation.Split(" ".ToCharArray());
 

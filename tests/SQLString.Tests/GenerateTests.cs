@@ -95,7 +95,7 @@ namespace SQLString.Tests
 
             Assert.True(SMgr.ProcessSQL());
 
-            Assert.Equal("System.Text.StringBuilder sSQL = new System.Text.StringBuilder(34,34);\n\n"
+            Assert.Equal("System.Text.StringBuilder sSQL = new System.Text.StringBuilder(34);\n\n"
                 + "sSQL.Append(\" SELECT A, B FROM\");\n"
                 + "sSQL.Append(\" T_ONE WHERE A = 1\");", SMgr.StringEvauation);
         }
@@ -116,33 +116,46 @@ namespace SQLString.Tests
         }
 
         [Fact]
-        public void UppercaseRaisesTheQueryAndABraceGeneratesNothing()
+        public void UppercaseRaisesTheQueryBracesIncluded()
         {
             StringManager SMgr = Manager("select a from b", 80, "C/Unix", "String");
             SMgr.UpperCase = true;
             Assert.True(SMgr.ProcessSQL());
-            Assert.Equal("char[15] sSQL;\n\nstrcat(sSQL,\" SELECT A FROM B\");", SMgr.StringEvauation);
+            Assert.Equal("char sSQL[17] = \"\";\n\nstrcat(sSQL,\" SELECT A FROM B\");", SMgr.StringEvauation);
 
-            SMgr = Manager("select {a} from b", 80, "C/Unix", "String");
+            SMgr = Manager("select {fn now()} from b", 80, "C/Unix", "String");
             SMgr.UpperCase = true;
-            Assert.False(SMgr.ProcessSQL());
+            Assert.True(SMgr.ProcessSQL());
+            Assert.EndsWith("strcat(sSQL,\" SELECT {FN NOW()} FROM B\");", SMgr.StringEvauation);
+        }
+
+        [Fact]
+        public void QuotesAndBackslashesAreEscapedForTheLanguage()
+        {
+            StringManager SMgr = Manager("SELECT \"A\" FROM T WHERE B = '\\'", 80, "CSharp", "String");
+            Assert.True(SMgr.ProcessSQL());
+            Assert.EndsWith("sSQL += \" SELECT \\\"A\\\" FROM T WHERE B = '\\\\'\";", SMgr.StringEvauation);
+
+            SMgr = Manager("SELECT \"A\" FROM T", 80, "Visual Basic", "String");
+            Assert.True(SMgr.ProcessSQL());
+            Assert.EndsWith("sSQL &= \" SELECT \"\"A\"\" FROM T\"", SMgr.StringEvauation);
         }
 
         [Theory]
-        [InlineData("CSharp", "String", "String sSQL = string.Empty;")]
-        [InlineData("C++", "StringBuilder", "System::Text::StringBuilder^ sSQL = new System::Text::StringBuilder(8,8);")]
-        [InlineData("C++", "String", "String^ sSQL;")]
-        [InlineData("Java", "StringBuilder", "StringBuilder sSQL = new StringBuilder(8,8);")]
-        [InlineData("Java", "String", "String sSQL = string.Empty;")]
-        [InlineData("Visual Basic", "StringBuilder", "Dim sSQL As New System.Text.StringBuilder(8,8)")]
+        [InlineData("CSharp", "String", "String sSQL = string.Empty;\n\nsSQL += \" SELECT 1\";")]
+        [InlineData("C++", "StringBuilder", "System::Text::StringBuilder^ sSQL = gcnew System::Text::StringBuilder(8);\n\nsSQL->Append(\" SELECT 1\");")]
+        [InlineData("C++", "String", "String^ sSQL;\n\nsSQL += \" SELECT 1\";")]
+        [InlineData("Java", "StringBuilder", "StringBuilder sSQL = new StringBuilder(8);\n\nsSQL.append(\" SELECT 1\");")]
+        [InlineData("Java", "String", "String sSQL = \"\";\n\nsSQL += \" SELECT 1\";")]
+        [InlineData("Visual Basic", "StringBuilder", "Dim sSQL As New System.Text.StringBuilder(8)\n\nsSQL.Append(\" SELECT 1\")")]
         [InlineData("Cobol", "String", "SELECT 1")]
-        public void EachLanguageAndDataTypeHasItsDeclaration(string szLang, string szType, string szFirstLine)
+        public void EachLanguageAndDataTypeHasItsCode(string szLang, string szType, string szCode)
         {
             StringManager SMgr = Manager("SELECT 1", 80, szLang, szType);
 
             Assert.True(SMgr.ProcessSQL());
 
-            Assert.Equal(szFirstLine, SMgr.StringEvauation.Split('\n')[0]);
+            Assert.Equal(szCode, SMgr.StringEvauation);
         }
 
         [Fact]
