@@ -158,6 +158,7 @@ namespace SQLString.Dialogs
                     this.DBOCollection.DBORetrievedTableObjectCollection[num] = !reader.IsDBNull(0) ? reader.GetString(0) : string.Empty;
                     num++;
                 }
+                reader.Close();
                 if (iMode == 0)
                 {
                     int num3 = 0;
@@ -181,20 +182,22 @@ namespace SQLString.Dialogs
             catch (SQLManagementException exception)
             {
                 SQLString.AppResource.Monitor.sErrMsg("The Dtaabase Objects for SQLString doe not exist in the Catalog Specified.  \nERROR DETAIL:\n" + exception.Message);
-                return false;
+                // For Create DB (mode 1) a failed lookup counts as tables present, so it asks first.
+                return (iMode == 1);
             }
             catch (SqlException exception2)
             {
                 SQLString.AppResource.Monitor.sErrMsg("The Dtaabase Objects for SQLString doe not exist in the Catalog Specified.  \nERROR DETAIL:\n" + exception2.Message);
-                return false;
+                return (iMode == 1);
             }
             catch (Exception exception3)
             {
                 SQLString.AppResource.Monitor.sErrMsg(exception3.Message);
-                return false;
+                return (iMode == 1);
             }
             finally
             {
+                connection.Dispose();
             }
         }
 

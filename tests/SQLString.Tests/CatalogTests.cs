@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
@@ -203,6 +204,42 @@ namespace SQLString.Tests
                     Assert.Equal(new[] { "SQL Server Connection Verified for Provided Parameters.", "The SQL String System has 1 table objects which are missing from the configuration.  Please check the setup.", "fCommList Missing Table Objects: T_SQLSTRING_CODE" }, mc.Seen);
                 }
                 BuildCatalog();
+            }
+        }
+
+        [Fact]
+        public void CreateNewDbAsksFirstWhenTheTableLookupFails()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            {
+                BuildCatalog();
+                using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
+                {
+                    frm.Show();
+                    // The server ends the window's pooled session, as a restart would.
+                    using (SqlConnection conn = new SqlConnection(szConnect))
+                    {
+                        conn.Open();
+                        SqlDataReader rdr = new SqlCommand("SELECT ID FROM INFORMATION_SCHEMA.PROCESSLIST WHERE USER = 'sqlstring' AND ID <> CONNECTION_ID()", conn).ExecuteReader();
+                        List<long> lIds = new List<long>();
+                        while (rdr.Read())
+                        {
+                            lIds.Add(Convert.ToInt64(rdr.GetValue(0)));
+                        }
+                        rdr.Close();
+                        lIds.ForEach(id => new SqlCommand("KILL " + id, conn).ExecuteNonQuery());
+                    }
+                    mc.Seen.Clear();
+
+                    FormControls.Find<Button>(frm, "cmdCreateDB").PerformClick();
+
+                    Assert.Equal(3, mc.Seen.Count);
+                    Assert.StartsWith("The Dtaabase Objects for SQLString doe not exist", mc.Seen[0]);
+                    Assert.Equal("There are DB Objects in the current database which will be lost.  Continue with Creation Operation?", mc.Seen[1]);
+                    Assert.Equal("Operation Cancelled.", mc.Seen[2]);
+                }
+                SqlConnection.ClearAllPools();
+                AssertCatalogIsBuilt();
             }
         }
 
