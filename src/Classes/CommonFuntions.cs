@@ -46,9 +46,9 @@ namespace SQLString.Classes
         /// <param name="szTitleText">The Text Title Name of the List</param>
         public void DisplayCommonList(string[] szlistItems, string szTitleText)
         {
+            Dialogs.fCommList frm = new SQLString.Dialogs.fCommList();
             try
             {
-                Dialogs.fCommList frm = new SQLString.Dialogs.fCommList();
                 // An empty array shows no window. Empty entries still appear as blank rows, so the
                 // fixed-size result arrays show gaps.
                 if (szlistItems.Length > 0)
@@ -62,8 +62,6 @@ namespace SQLString.Classes
                     frm.Text = szTitleText;
                     // Modal, so the rebuild step waits until the user closes the list.
                     DialogResult dr = frm.ShowDialog();
-
-                    frm.Dispose();
                 }
             }
             catch (Exception e)
@@ -71,6 +69,10 @@ namespace SQLString.Classes
                 // Errors here are only reported and are never passed back to the calling rebuild
                 // step.
                 SQLString.AppResource.Monitor.sErrMsg(e.Message);
+            }
+            finally
+            {
+                frm.Dispose();
             }
         }
     }

@@ -535,7 +535,7 @@ namespace SQLString.Classes
                     sqlcmd.CommandText = szSQL;
                     ret = sqlcmd.ExecuteNonQuery();
                     // Each seed statement is expected to insert exactly one row. A count of 0 or 2
-                    // is recorded but does not abort.
+                    // is recorded, the loops go on, and the seed load is rolled back after them.
                     if (ret != 1 && iCol < 7)
                     {
                         retLang[iCol] = szLangInit.Trim();
@@ -606,9 +606,9 @@ namespace SQLString.Classes
                             "Database Create Process did not complete.  Please check Permissions and re-execute.",
                             System.Windows.Forms.MessageBoxIcon.Asterisk);
                     }
+                    sqlTran.Rollback("DBINITIALIZATION");
+                    return false;
                 }
-                // The commit happens even when rows were recorded above, so partial seed data is
-                // kept and true is returned.
                 sqlTran.Commit();
 
                 return true;
@@ -852,7 +852,8 @@ namespace SQLString.Classes
                     }
                 }
 
-                return true;
+                // LoadDBSchema has reported why the schema could not be read.
+                return false;
             }
             catch (SQLManagementException e)
             {

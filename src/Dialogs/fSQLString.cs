@@ -196,6 +196,7 @@ namespace SQLString.Dialogs
 			// The dialog result is not used, so changes made here do not rebuild the connection or
 			// reload the lists while this form is open.
 			DialogResult dlgRes								= SetFm.ShowDialog(this);
+			SetFm.Dispose();
 		}
 		private void applicationSettingsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -204,6 +205,7 @@ namespace SQLString.Dialogs
 			if(dlgRes == DialogResult.OK)
 			{
 			}
+			appSettings.Dispose();
 		}
 		#endregion
 		#region Control property and textchanged events
@@ -302,8 +304,9 @@ namespace SQLString.Dialogs
 				this.lstLang.SelectedIndex					= 0;
 				
 			}
-			catch(Exception)
+			catch(Exception e)
 			{
+				AppResource.Monitor.sErrMsg("The Language, Data Type and Framework lists could not all be filled.  \nERROR DETAIL:\n" + e.Message);
 			}
 		}
 		#endregion

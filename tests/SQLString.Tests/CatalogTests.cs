@@ -128,6 +128,29 @@ namespace SQLString.Tests
         }
 
         [Fact]
+        public void StartWithAnEmptyListSaysSo()
+        {
+            using (ModalCloser mc = new ModalCloser())
+            {
+                BuildCatalog();
+                using (SqlConnection conn = new SqlConnection(szConnect))
+                {
+                    conn.Open();
+                    new SqlCommand("UPDATE T_DATA_TYPES SET R_STATUS_CD = 'I'", conn).ExecuteNonQuery();
+                }
+                mc.Seen.Clear();
+                using (fSQLString frm = new fSQLString(null, null))
+                {
+                    frm.Show();
+
+                    Assert.StartsWith("The Language, Data Type and Framework lists could not all be filled.", mc.Seen.Single());
+                    Assert.Empty(FormControls.Find<ComboBox>(frm, "lstData").Items);
+                }
+                BuildCatalog();
+            }
+        }
+
+        [Fact]
         public void StartWithNoCatalogSavedWarnsAndOpensDatabaseProperties()
         {
             SaveLogin(szPassword);
