@@ -152,6 +152,9 @@ namespace SQLString.Dialogs
                     Connection = connection
                 };
                 connection.Open();
+                // Each lookup starts from empty lists, so no name from an earlier lookup is kept.
+                this.DBOCollection.DBORetrievedTableObjectCollection = new string[] { "", "", "", "", "", "" };
+                this.DBOCollection.DBMissingObjects = new string[] { "", "", "", "", "", "" };
                 SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {

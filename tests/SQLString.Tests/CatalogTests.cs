@@ -211,16 +211,17 @@ namespace SQLString.Tests
             using (ModalCloser mc = new ModalCloser())
             {
                 BuildCatalog();
-                using (SqlConnection conn = new SqlConnection(szConnect))
-                {
-                    conn.Open();
-                    new SqlCommand("DROP TABLE T_SQLSTRING_CODE", conn).ExecuteNonQuery();
-                }
                 using (fSQLStringSettings frm = new fSQLStringSettings(new SQLResource()))
                 {
                     frm.Show();
-                    mc.Seen.Clear();
                     FormControls.Find<CheckBox>(frm, "chkSecurityOpt").Checked = false;
+                    FormControls.Find<Button>(frm, "cmdSave").PerformClick();
+                    using (SqlConnection conn = new SqlConnection(szConnect))
+                    {
+                        conn.Open();
+                        new SqlCommand("DROP TABLE T_SQLSTRING_CODE", conn).ExecuteNonQuery();
+                    }
+                    mc.Seen.Clear();
 
                     FormControls.Find<Button>(frm, "cmdSave").PerformClick();
 
