@@ -1,6 +1,5 @@
 namespace SQLString.Dialogs
 {
-    using SQLString;
     using SQLString.Classes;
     using System;
     using System.ComponentModel;
@@ -146,7 +145,7 @@ namespace SQLString.Dialogs
             try
             {
                 string cmdText = "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME IN ('T_DATA_TYPES','T_LANG','T_SQLSTRING','T_SQLSTRING_CODE','T_SQLSTRING_PROJECT','T_SQLSTRING_PROJECT_TYPES')";
-                int num = 0;
+                int iFound = 0;
                 SqlCommand command = new SqlCommand(cmdText)
                 {
                     Connection = connection
@@ -158,23 +157,23 @@ namespace SQLString.Dialogs
                 SqlDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    this.DBOCollection.DBORetrievedTableObjectCollection[num] = !reader.IsDBNull(0) ? reader.GetString(0) : string.Empty;
-                    num++;
+                    this.DBOCollection.DBORetrievedTableObjectCollection[iFound] = !reader.IsDBNull(0) ? reader.GetString(0) : string.Empty;
+                    iFound++;
                 }
                 reader.Close();
                 if (iMode == 0)
                 {
-                    int num3 = 0;
-                    if ((num3 = this.IsMissingObjects()) > 0)
+                    int iMissing = 0;
+                    if ((iMissing = this.IsMissingObjects()) > 0)
                     {
-                        SQLString.AppResource.Monitor.sMsg("The SQL String System has " + num3.ToString() + " table objects which are missing from the configuration.  Please check the setup.", MessageBoxIcon.Exclamation);
+                        SQLString.AppResource.Monitor.sMsg("The SQL String System has " + iMissing.ToString() + " table objects which are missing from the configuration.  Please check the setup.", MessageBoxIcon.Exclamation);
                         return false;
                     }
                     return true;
                 }
                 if (iMode == 1)
                 {
-                    if (num > 0)
+                    if (iFound > 0)
                     {
                         return true;
                     }
@@ -188,14 +187,14 @@ namespace SQLString.Dialogs
                 // For Create DB (mode 1) a failed lookup counts as tables present, so it asks first.
                 return (iMode == 1);
             }
-            catch (SqlException exception2)
+            catch (SqlException exception)
             {
-                SQLString.AppResource.Monitor.sErrMsg("The Dtaabase Objects for SQLString doe not exist in the Catalog Specified.  \nERROR DETAIL:\n" + exception2.Message);
+                SQLString.AppResource.Monitor.sErrMsg("The Dtaabase Objects for SQLString doe not exist in the Catalog Specified.  \nERROR DETAIL:\n" + exception.Message);
                 return (iMode == 1);
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                SQLString.AppResource.Monitor.sErrMsg(exception3.Message);
+                SQLString.AppResource.Monitor.sErrMsg(exception.Message);
                 return (iMode == 1);
             }
             finally
@@ -254,7 +253,7 @@ namespace SQLString.Dialogs
             string pwd = string.Empty;
             string dataSource = string.Empty;
             string initialCatalog = string.Empty;
-            string str6 = "Integrated Security=SSPI;Persist Security Info=False;Packet Size=4096;";
+            string szIntegratedConnect = "Integrated Security=SSPI;Persist Security Info=False;Packet Size=4096;";
             string connectionString = string.Empty;
             if ((this.MUS.DatabaseCatalog.Trim().Length > 0) && (this.MUS.DatabaseServer.Trim().Length > 0))
             {
@@ -280,7 +279,7 @@ namespace SQLString.Dialogs
                 }
                 else if (this.MUS.DatabaseAccessMethod.Trim() == SecurityOption.Integrated.ToString())
                 {
-                    SqlConnectionStringBuilder integratedBuilder = new SqlConnectionStringBuilder(str6);
+                    SqlConnectionStringBuilder integratedBuilder = new SqlConnectionStringBuilder(szIntegratedConnect);
                     integratedBuilder.DataSource = dataSource.Trim();
                     integratedBuilder.InitialCatalog = initialCatalog.Trim();
                     connectionString = integratedBuilder.ConnectionString;
@@ -303,62 +302,57 @@ namespace SQLString.Dialogs
                 this.Connection = string.Empty;
                 return string.Empty;
             }
-            catch (SqlException exception2)
+            catch (SqlException exception)
             {
-                SQLString.AppResource.Monitor.sErrMsg("The Information Provided for the Database Parameters, did not allow a Connection for Verification.  Please Check Settings.\nERROR DETAIL:\n" + exception2.Message);
+                SQLString.AppResource.Monitor.sErrMsg("The Information Provided for the Database Parameters, did not allow a Connection for Verification.  Please Check Settings.\nERROR DETAIL:\n" + exception.Message);
                 this.Connection = string.Empty;
                 return string.Empty;
             }
-            catch (Exception exception3)
+            catch (Exception exception)
             {
-                SQLString.AppResource.Monitor.sErrMsg(exception3.Message);
+                SQLString.AppResource.Monitor.sErrMsg(exception.Message);
                 this.Connection = string.Empty;
                 return string.Empty;
-            }
-            finally
-            {
             }
         }
 
         private int IsMissingObjects()
         {
-            string[] dBOTableObjectCollection = new string[] { "", "", "", "", "", "" };
-            string[] saTableObjects = new string[] { "", "", "", "", "", "" };
-            dBOTableObjectCollection = this.DBOCollection.DBOTableObjectCollection;
-            saTableObjects = this.DBOCollection.DBORetrievedTableObjectCollection;
-            bool flag = false;
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
-            int num4 = 0;
-            foreach (string dboTableObjectCollectionEntry in dBOTableObjectCollection)
+            string[] szTableObjects = this.DBOCollection.DBOTableObjectCollection;
+            string[] szRetrievedObjects = this.DBOCollection.DBORetrievedTableObjectCollection;
+            bool bFound = false;
+            int iMissing = 0;
+            int iTables = 0;
+            int iCompared = 0;
+            int iVerified = 0;
+            foreach (string szTableObject in szTableObjects)
             {
-                foreach (string saTableObjectsEntry in saTableObjects)
+                foreach (string szRetrievedObject in szRetrievedObjects)
                 {
-                    if (saTableObjectsEntry.ToLower().Trim() == dboTableObjectCollectionEntry.Trim().ToLower())
+                    if (szRetrievedObject.ToLower().Trim() == szTableObject.Trim().ToLower())
                     {
-                        this.DBOCollection.DBOVerifiedTableObjectCollection[num4] = saTableObjectsEntry.Trim();
-                        num4++;
-                        flag = true;
+                        this.DBOCollection.DBOVerifiedTableObjectCollection[iVerified] = szRetrievedObject.Trim();
+                        iVerified++;
+                        bFound = true;
                     }
-                    num3++;
+                    iCompared++;
                 }
-                if (num3 == 6)
+                if (iCompared == szRetrievedObjects.Length)
                 {
-                    if (!flag)
+                    if (!bFound)
                     {
-                        this.DBOCollection.DBMissingObjects[num] = dboTableObjectCollectionEntry.Trim();
-                        num++;
+                        this.DBOCollection.DBMissingObjects[iMissing] = szTableObject.Trim();
+                        iMissing++;
                     }
-                    else if (flag)
+                    else
                     {
-                        flag = false;
+                        bFound = false;
                     }
-                    num3 = 0;
+                    iCompared = 0;
                 }
-                num2++;
+                iTables++;
             }
-            return (num2 - num4);
+            return (iTables - iVerified);
         }
 
         private void SetApplicationSettings(int iMode)
