@@ -10,7 +10,6 @@ namespace SQLString.Dialogs
 
     public class fSQLStringSettings : Form
     {
-        // Fields
         private IContainer components = null;
         private SplitContainer spMain;
         private TableLayoutPanel tblyProperties;
@@ -36,7 +35,6 @@ namespace SQLString.Dialogs
         private bool bAppStatus = false;
         private string szDBConnectionString = string.Empty;
 
-        // Methods
         public fSQLStringSettings(SQLResource _res)
         {
             this.InitializeComponent();
@@ -48,7 +46,7 @@ namespace SQLString.Dialogs
 
         private void cmdClose_Click(object sender, EventArgs e)
         {
-            base.Close();
+            this.Close();
         }
 
         private void cmdCreateDB_Click(object sender, EventArgs e)
@@ -416,7 +414,7 @@ namespace SQLString.Dialogs
             this.spMain.SuspendLayout();
             this.tblyProperties.SuspendLayout();
             this.tblyControls.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.spMain.Dock = DockStyle.Fill;
             this.spMain.FixedPanel = FixedPanel.Panel1;
             this.spMain.Location = new Point(0, 0);
@@ -424,8 +422,8 @@ namespace SQLString.Dialogs
             this.spMain.Orientation = Orientation.Horizontal;
             this.spMain.Panel1.Controls.Add(this.tblyProperties);
             this.spMain.Panel2.Controls.Add(this.tblyControls);
-            this.spMain.Size = new Size(0x26d, 0xa7);
-            this.spMain.SplitterDistance = 0x5e;
+            this.spMain.Size = new Size(621, 167);
+            this.spMain.SplitterDistance = 94;
             this.spMain.TabIndex = 0;
             this.tblyProperties.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
             this.tblyProperties.ColumnCount = 3;
@@ -448,34 +446,34 @@ namespace SQLString.Dialogs
             this.tblyProperties.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
             this.tblyProperties.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
             this.tblyProperties.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
-            this.tblyProperties.Size = new Size(0x26d, 0x5e);
+            this.tblyProperties.Size = new Size(621, 94);
             this.tblyProperties.TabIndex = 1;
             this.txtUserID.Dock = DockStyle.Fill;
             this.txtUserID.Enabled = false;
             this.txtUserID.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtUserID.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.txtUserID.Location = new Point(5, 0x47);
+            this.txtUserID.ForeColor = Color.FromArgb(0, 0, 192);
+            this.txtUserID.Location = new Point(5, 71);
             this.txtUserID.Name = "txtUserID";
-            this.txtUserID.Size = new Size(0x124, 0x17);
+            this.txtUserID.Size = new Size(292, 23);
             this.txtUserID.TabIndex = 9;
             this.txtUserPWD.Dock = DockStyle.Left;
             this.txtUserPWD.Enabled = false;
             this.txtUserPWD.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtUserPWD.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.txtUserPWD.Location = new Point(0x133, 0x47);
+            this.txtUserPWD.ForeColor = Color.FromArgb(0, 0, 192);
+            this.txtUserPWD.Location = new Point(307, 71);
             this.txtUserPWD.MaximumSize = new Size(330, 4);
             this.txtUserPWD.Name = "txtUserPWD";
             this.txtUserPWD.PasswordChar = '*';
-            this.txtUserPWD.Size = new Size(0x13a, 0x17);
+            this.txtUserPWD.Size = new Size(314, 23);
             this.txtUserPWD.TabIndex = 8;
             this.label3.AutoSize = true;
             this.label3.BorderStyle = BorderStyle.Fixed3D;
             this.label3.Dock = DockStyle.Fill;
             this.label3.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label3.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.label3.Location = new Point(5, 0x2e);
+            this.label3.ForeColor = Color.FromArgb(0, 0, 192);
+            this.label3.Location = new Point(5, 46);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x124, 20);
+            this.label3.Size = new Size(292, 20);
             this.label3.TabIndex = 7;
             this.label3.Text = "User ID";
             this.label3.TextAlign = ContentAlignment.MiddleCenter;
@@ -483,28 +481,28 @@ namespace SQLString.Dialogs
             this.label4.BorderStyle = BorderStyle.Fixed3D;
             this.label4.Dock = DockStyle.Fill;
             this.label4.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label4.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.label4.Location = new Point(0x133, 0x2e);
+            this.label4.ForeColor = Color.FromArgb(0, 0, 192);
+            this.label4.Location = new Point(307, 46);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x149, 20);
+            this.label4.Size = new Size(329, 20);
             this.label4.TabIndex = 6;
             this.label4.Text = "User Password";
             this.label4.TextAlign = ContentAlignment.MiddleCenter;
             this.txtDBServer.Dock = DockStyle.Fill;
             this.txtDBServer.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtDBServer.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.txtDBServer.Location = new Point(5, 0x1b);
+            this.txtDBServer.ForeColor = Color.FromArgb(0, 0, 192);
+            this.txtDBServer.Location = new Point(5, 27);
             this.txtDBServer.Name = "txtDBServer";
-            this.txtDBServer.Size = new Size(0x124, 0x17);
+            this.txtDBServer.Size = new Size(292, 23);
             this.txtDBServer.TabIndex = 5;
             this.label2.AutoSize = true;
             this.label2.BorderStyle = BorderStyle.Fixed3D;
             this.label2.Dock = DockStyle.Fill;
             this.label2.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label2.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.label2.Location = new Point(0x133, 2);
+            this.label2.ForeColor = Color.FromArgb(0, 0, 192);
+            this.label2.Location = new Point(307, 2);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x149, 20);
+            this.label2.Size = new Size(329, 20);
             this.label2.TabIndex = 1;
             this.label2.Text = "Database Catlog";
             this.label2.TextAlign = ContentAlignment.MiddleCenter;
@@ -512,19 +510,19 @@ namespace SQLString.Dialogs
             this.label1.BorderStyle = BorderStyle.Fixed3D;
             this.label1.Dock = DockStyle.Fill;
             this.label1.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.label1.ForeColor = Color.FromArgb(0, 0, 0xc0);
+            this.label1.ForeColor = Color.FromArgb(0, 0, 192);
             this.label1.Location = new Point(5, 2);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x124, 20);
+            this.label1.Size = new Size(292, 20);
             this.label1.TabIndex = 0;
             this.label1.Text = "Database Server";
             this.label1.TextAlign = ContentAlignment.MiddleCenter;
             this.txtDBCatalog.Dock = DockStyle.Left;
             this.txtDBCatalog.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtDBCatalog.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.txtDBCatalog.Location = new Point(0x133, 0x1b);
+            this.txtDBCatalog.ForeColor = Color.FromArgb(0, 0, 192);
+            this.txtDBCatalog.Location = new Point(307, 27);
             this.txtDBCatalog.Name = "txtDBCatalog";
-            this.txtDBCatalog.Size = new Size(0x13a, 0x17);
+            this.txtDBCatalog.Size = new Size(314, 23);
             this.txtDBCatalog.TabIndex = 2;
             this.tblyControls.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
             this.tblyControls.ColumnCount = 4;
@@ -544,29 +542,29 @@ namespace SQLString.Dialogs
             this.tblyControls.RowCount = 2;
             this.tblyControls.RowStyles.Add(new RowStyle(SizeType.Absolute, 35f));
             this.tblyControls.RowStyles.Add(new RowStyle(SizeType.Absolute, 34f));
-            this.tblyControls.Size = new Size(0x26d, 0x45);
+            this.tblyControls.Size = new Size(621, 69);
             this.tblyControls.TabIndex = 0;
             this.cmdCreateDB.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.cmdCreateDB.Enabled = false;
-            this.cmdCreateDB.Location = new Point(5, 0x2a);
+            this.cmdCreateDB.Location = new Point(5, 42);
             this.cmdCreateDB.Name = "cmdCreateDB";
-            this.cmdCreateDB.Size = new Size(0x92, 0x17);
+            this.cmdCreateDB.Size = new Size(146, 23);
             this.cmdCreateDB.TabIndex = 10;
             this.cmdCreateDB.Text = "Create New DB";
             this.cmdCreateDB.UseVisualStyleBackColor = true;
             this.cmdCreateDB.Click += this.cmdCreateDB_Click;
             this.cmdClose.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.cmdClose.Location = new Point(0x1d3, 5);
+            this.cmdClose.Location = new Point(467, 5);
             this.cmdClose.Name = "cmdClose";
-            this.cmdClose.Size = new Size(0x95, 0x17);
+            this.cmdClose.Size = new Size(149, 23);
             this.cmdClose.TabIndex = 9;
             this.cmdClose.Text = "Close";
             this.cmdClose.UseVisualStyleBackColor = true;
             this.cmdClose.Click += this.cmdClose_Click;
             this.cmdHelp.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.cmdHelp.Location = new Point(0x9f, 5);
+            this.cmdHelp.Location = new Point(159, 5);
             this.cmdHelp.Name = "cmdHelp";
-            this.cmdHelp.Size = new Size(0x92, 0x17);
+            this.cmdHelp.Size = new Size(146, 23);
             this.cmdHelp.TabIndex = 8;
             this.cmdHelp.Text = "Help";
             this.cmdHelp.UseVisualStyleBackColor = true;
@@ -575,10 +573,10 @@ namespace SQLString.Dialogs
             this.chkSecurityOpt.CheckState = CheckState.Checked;
             this.chkSecurityOpt.Dock = DockStyle.Top;
             this.chkSecurityOpt.Font = new Font("Verdana", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.chkSecurityOpt.ForeColor = Color.FromArgb(0, 0, 0xc0);
-            this.chkSecurityOpt.Location = new Point(0x139, 5);
+            this.chkSecurityOpt.ForeColor = Color.FromArgb(0, 0, 192);
+            this.chkSecurityOpt.Location = new Point(313, 5);
             this.chkSecurityOpt.Name = "chkSecurityOpt";
-            this.chkSecurityOpt.Size = new Size(0x92, 0x12);
+            this.chkSecurityOpt.Size = new Size(146, 18);
             this.chkSecurityOpt.TabIndex = 6;
             this.chkSecurityOpt.Text = "Integrated Security";
             this.chkSecurityOpt.TextAlign = ContentAlignment.MiddleCenter;
@@ -587,30 +585,30 @@ namespace SQLString.Dialogs
             this.cmdSave.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.cmdSave.Location = new Point(5, 5);
             this.cmdSave.Name = "cmdSave";
-            this.cmdSave.Size = new Size(0x92, 0x17);
+            this.cmdSave.Size = new Size(146, 23);
             this.cmdSave.TabIndex = 7;
             this.cmdSave.Text = "Save";
             this.cmdSave.UseVisualStyleBackColor = true;
             this.cmdSave.Click += this.cmdSave_Click;
             this.cmdXMLArchive.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.cmdXMLArchive.Enabled = false;
-            this.cmdXMLArchive.Location = new Point(0x9f, 0x2a);
+            this.cmdXMLArchive.Location = new Point(159, 42);
             this.cmdXMLArchive.Name = "cmdXMLArchive";
-            this.cmdXMLArchive.Size = new Size(0x92, 0x17);
+            this.cmdXMLArchive.Size = new Size(146, 23);
             this.cmdXMLArchive.TabIndex = 11;
             this.cmdXMLArchive.Text = "Archive to XML";
             this.cmdXMLArchive.UseVisualStyleBackColor = true;
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x26d, 0xa7);
-            base.Controls.Add(this.spMain);
-            base.DataBindings.Add(new System.Windows.Forms.Binding("Text", SQLString.Properties.Settings.Default, "DatabaseCatalog", true, DataSourceUpdateMode.OnPropertyChanged));
-            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            base.Name = "fSQLStringSettings";
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(621, 167);
+            this.Controls.Add(this.spMain);
+            this.DataBindings.Add(new System.Windows.Forms.Binding("Text", SQLString.Properties.Settings.Default, "DatabaseCatalog", true, DataSourceUpdateMode.OnPropertyChanged));
+            this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            this.Name = "fSQLStringSettings";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
-            base.Load += this.fSQLStringSettings_Load;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Load += this.fSQLStringSettings_Load;
             this.spMain.Panel1.ResumeLayout(false);
             this.spMain.Panel2.ResumeLayout(false);
             this.spMain.ResumeLayout(false);
@@ -618,10 +616,9 @@ namespace SQLString.Dialogs
             this.tblyProperties.PerformLayout();
             this.tblyControls.ResumeLayout(false);
             this.tblyControls.PerformLayout();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
-        // Properties
         public bool AppPropertyStatus
         {
             get
