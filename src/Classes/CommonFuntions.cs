@@ -21,9 +21,9 @@ namespace SQLString.Classes
         /// <summary>
         /// Sets The Mouse Pointer for Processing States or No Processing State
         /// </summary>
-        /// <param name="CM">Enumeration of Cursor Modes - Defined in clsTypesEnums.cs.  </param>
+        /// <param name="CM">Enumeration of Cursor Modes - Defined in Enums.cs.  </param>
         /// <param name="frm">Current Form To Change the Mouse State For</param>
-        public void SetCusror(cursorMode CM, System.Windows.Forms.Form frm)
+        public void SetCursor(cursorMode CM, System.Windows.Forms.Form frm)
         {
             switch (CM)
             {

@@ -163,7 +163,7 @@ namespace SQLString.Classes
         /// <summary>
         /// Object Collection of Database Constraint Objects
         /// </summary>
-        public string[] DBOConstraintsbjectCollection
+        public string[] DBOConstraintsObjectCollection
         {
             get { return szConstraintObjects; }
             set { szConstraintObjects = value; }

@@ -14,7 +14,7 @@ namespace SQLString.Classes
         private int iWrapValue;
         private bool bToUpper = false;
         private string szUserVar = string.Empty;
-        private string sztLang = string.Empty;
+        private string szLang = string.Empty;
         private string szDataType = string.Empty;
 
         private const string cSharp  = "csharp";
@@ -23,7 +23,7 @@ namespace SQLString.Classes
         private const string cUnix   = "c/unix";
         private const string msvb    = "visual basic";
 
-        public string StringEvauation
+        public string StringEvaluation
         {
             get
             {
@@ -71,11 +71,11 @@ namespace SQLString.Classes
         {
             get
             {
-                return sztLang.Trim();
+                return szLang.Trim();
             }
             set
             {
-                this.sztLang = value.Trim();
+                this.szLang = value.Trim();
             }
         }
         public string UserDataType
@@ -90,7 +90,7 @@ namespace SQLString.Classes
             }
         }
         /// <summary>
-        /// Returns false for empty input, a zero wrap or any exception; on success StringEvauation
+        /// Returns false for empty input, a zero wrap or any exception; on success StringEvaluation
         /// is replaced by the generated code.
         /// </summary>
         public bool ProcessSQL()
@@ -109,7 +109,7 @@ namespace SQLString.Classes
                         // The capacity is the length of the trimmed query before line breaks are
                         // replaced, for example 40 for a 40-character query. No maximum is given:
                         // the leading space of each segment makes the text one longer.
-                        sPreOutContainer = "System.Text.StringBuilder " + UserVariable + " = new System.Text.StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
+                        sPreOutContainer = "System.Text.StringBuilder " + UserVariable + " = new System.Text.StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
                         sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ");\n";
@@ -125,7 +125,7 @@ namespace SQLString.Classes
                 case cpp:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "System::Text::StringBuilder^ " + UserVariable + " = gcnew System::Text::StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
+                        sPreOutContainer = "System::Text::StringBuilder^ " + UserVariable + " = gcnew System::Text::StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
                         sFirstPart  = UserVariable + "->Append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + "->Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ");\n";
@@ -141,7 +141,7 @@ namespace SQLString.Classes
                 case java:
                     if (string.Compare(UserDataType, "StringBuffer") == 0)
                     {
-                        sPreOutContainer = "StringBuffer " + UserVariable + " = new StringBuffer(" + StringEvauation.Length.ToString() + ");\n\n";
+                        sPreOutContainer = "StringBuffer " + UserVariable + " = new StringBuffer(" + StringEvaluation.Length.ToString() + ");\n\n";
                         sFirstPart  = UserVariable + ".append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + ".append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ");\n";
@@ -151,7 +151,7 @@ namespace SQLString.Classes
                     // set above are kept.
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "StringBuilder " + UserVariable + " = new StringBuilder(" + StringEvauation.Length.ToString() + ");\n\n";
+                        sPreOutContainer = "StringBuilder " + UserVariable + " = new StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
                         sFirstPart = UserVariable + ".append(" + string.Format("{0}", '\"');
                         sNextPart = UserVariable.Trim() + ".append(" + string.Format("{0}", '\"');
                         sEndOfLine = string.Format("{0}", '\"') + ");\n";
@@ -169,7 +169,7 @@ namespace SQLString.Classes
                     {
                         // The array holds the query, the leading space of the first segment and
                         // the terminator, and starts empty for strcat.
-                        sPreOutContainer    = "char " + UserVariable + "[" + (StringEvauation.Length + 2).ToString() + "] = \"\";\n\n";
+                        sPreOutContainer    = "char " + UserVariable + "[" + (StringEvaluation.Length + 2).ToString() + "] = \"\";\n\n";
                         sFirstPart          = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
                         sNextPart           = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
                         sEndOfLine          = string.Format("{0}", '\"') + ");\n";
@@ -178,7 +178,7 @@ namespace SQLString.Classes
                 case msvb:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
-                        sPreOutContainer = "Dim " + UserVariable + " As New System.Text.StringBuilder(" + StringEvauation.Length.ToString() + ")\n\n";
+                        sPreOutContainer = "Dim " + UserVariable + " As New System.Text.StringBuilder(" + StringEvaluation.Length.ToString() + ")\n\n";
                         sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
                         sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
                         sEndOfLine  = string.Format("{0}", '\"') + ")\n";
@@ -205,27 +205,27 @@ namespace SQLString.Classes
             {
                 // A negative wrap passes this test but fails the next one, so it also returns
                 // false.
-                if ((string.IsNullOrEmpty(StringEvauation) == true) || (Wrap == 0))
+                if ((string.IsNullOrEmpty(StringEvaluation) == true) || (Wrap == 0))
                 {
                     return (false);
                 }
 
-                if ((string.IsNullOrEmpty(StringEvauation) == false) && (Wrap > 0))
+                if ((string.IsNullOrEmpty(StringEvaluation) == false) && (Wrap > 0))
                 {
                     int iOneTimePass        = 0;
                     // Each line break becomes one space, so "A\r\nB" becomes "A B".
-                    StringEvauation = StringEvauation.Replace("\r\n", " ").Replace("\n\r", " ").Replace("\n", " ").Replace("\r", " ");
+                    StringEvaluation = StringEvaluation.Replace("\r\n", " ").Replace("\n\r", " ").Replace("\n", " ").Replace("\r", " ");
 
                     // make all of the string uppercase
                     if (UpperCase == true)
                     {
-                        StringEvauation = StringEvauation.ToUpper();
+                        StringEvaluation = StringEvaluation.ToUpper();
                     }
 
                     // Quotes and backslashes are escaped for the string literals of the language.
-                    StringEvauation = (UserLanguage.ToLower() == msvb) ? StringEvauation.Replace("\"", "\"\"") : StringEvauation.Replace("\\", "\\\\").Replace("\"", "\\\"");
+                    StringEvaluation = (UserLanguage.ToLower() == msvb) ? StringEvaluation.Replace("\"", "\"\"") : StringEvaluation.Replace("\\", "\\\\").Replace("\"", "\\\"");
 
-                    string[] vectorEval = StringEvauation.Split(" ".ToCharArray());
+                    string[] vectorEval = StringEvaluation.Split(" ".ToCharArray());
 
                     string szContainer = string.Empty;
 
@@ -267,7 +267,7 @@ namespace SQLString.Classes
                     szContainer = szContainer + sNextPart + szLine + sEndOfLine;
                     // TrimStart only strips the leading space of the declaration or first segment.
                     // Every segment keeps a leading space inside its quotes.
-                    StringEvauation = szContainer.TrimStart();
+                    StringEvaluation = szContainer.TrimStart();
                     
                     return true;
                 }

@@ -123,7 +123,7 @@ namespace SQLString.Dialogs
 			int iWrap									= 0;
 			int.TryParse(this.txtWrap.Text, out iWrap);
 			Classes.StringManager SMgr					= new Classes.StringManager();
-			SMgr.StringEvauation						= this.rtfSQLSource.Text;
+			SMgr.StringEvaluation						= this.rtfSQLSource.Text;
 			SMgr.Wrap									= iWrap;
 			SMgr.UpperCase								= this.chkCase.Checked;
 			SMgr.UserVariable							= this.txtSQLVar.Text;
@@ -131,7 +131,7 @@ namespace SQLString.Dialogs
 			SMgr.UserDataType							= this.lstData.Text;
 			if(SMgr.ProcessSQL())
 			{
-				this.rtfSQLTarget.Text					= SMgr.StringEvauation;
+				this.rtfSQLTarget.Text					= SMgr.StringEvaluation;
 				this.lblGENCnt.Text						= this.rtfSQLTarget.TextLength.ToString();
 			}
 			else

@@ -115,7 +115,7 @@ namespace SQLString.Dialogs
                 }
                 this.MUS.DatabaseAccessMethod = (this.chkSecurityOpt.CheckState == CheckState.Checked) ? SecurityOption.Integrated.ToString() : SecurityOption.UserDefined.ToString();
                 this.MUS.Save();
-                this.FUNC.SetCusror(cursorMode.Wait, this);
+                this.FUNC.SetCursor(cursorMode.Wait, this);
                 this.szDBConnectionString = this.GetSQLConnectString();
                 if (this.szDBConnectionString.Trim().Length > 0)
                 {
@@ -129,7 +129,7 @@ namespace SQLString.Dialogs
                 this.SetApplicationSettings(0);
                 this.cmdCreateDB.Enabled = this.AppPropertyStatus;
                 this.cmdXMLArchive.Enabled = this.AppPropertyStatus;
-                this.FUNC.SetCusror(cursorMode.Default, this);
+                this.FUNC.SetCursor(cursorMode.Default, this);
             }
             catch (ArgumentException exception)
             {

@@ -29,7 +29,7 @@ namespace SQLString.Tests
 
         private static StringManager Manager(string szSQL, int iWrap, string szLang, string szType)
         {
-            return new StringManager { StringEvauation = szSQL, Wrap = iWrap, UserVariable = "sSQL", UserLanguage = szLang, UserDataType = szType };
+            return new StringManager { StringEvaluation = szSQL, Wrap = iWrap, UserVariable = "sSQL", UserLanguage = szLang, UserDataType = szType };
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace SQLString.Tests
 
             Assert.Equal("System.Text.StringBuilder sSQL = new System.Text.StringBuilder(34);\n\n"
                 + "sSQL.Append(\" SELECT A, B FROM\");\n"
-                + "sSQL.Append(\" T_ONE WHERE A = 1\");", SMgr.StringEvauation);
+                + "sSQL.Append(\" T_ONE WHERE A = 1\");", SMgr.StringEvaluation);
         }
 
         [Fact]
@@ -105,14 +105,14 @@ namespace SQLString.Tests
         {
             StringManager SMgr = Manager("SELECT X FROM T_A", 80, "Visual Basic", "String");
             Assert.True(SMgr.ProcessSQL());
-            Assert.Equal("Dim sSQL As String = string.Empty\n\nsSQL &= \" SELECT X FROM T_A\"", SMgr.StringEvauation);
+            Assert.Equal("Dim sSQL As String = string.Empty\n\nsSQL &= \" SELECT X FROM T_A\"", SMgr.StringEvaluation);
 
             SMgr = Manager("SELECT A_VERY_LONG_COLUMN_NAME FROM T", 10, "Java", "StringBuffer");
             Assert.True(SMgr.ProcessSQL());
             Assert.Equal("StringBuffer sSQL = new StringBuffer(37);\n\n"
                 + "sSQL.append(\" SELECT\");\n"
                 + "sSQL.append(\" A_VERY_LONG_COLUMN_NAME\");\n"
-                + "sSQL.append(\" FROM T\");", SMgr.StringEvauation);
+                + "sSQL.append(\" FROM T\");", SMgr.StringEvaluation);
         }
 
         [Fact]
@@ -121,12 +121,12 @@ namespace SQLString.Tests
             StringManager SMgr = Manager("select a from b", 80, "C/Unix", "String");
             SMgr.UpperCase = true;
             Assert.True(SMgr.ProcessSQL());
-            Assert.Equal("char sSQL[17] = \"\";\n\nstrcat(sSQL,\" SELECT A FROM B\");", SMgr.StringEvauation);
+            Assert.Equal("char sSQL[17] = \"\";\n\nstrcat(sSQL,\" SELECT A FROM B\");", SMgr.StringEvaluation);
 
             SMgr = Manager("select {fn now()} from b", 80, "C/Unix", "String");
             SMgr.UpperCase = true;
             Assert.True(SMgr.ProcessSQL());
-            Assert.EndsWith("strcat(sSQL,\" SELECT {FN NOW()} FROM B\");", SMgr.StringEvauation);
+            Assert.EndsWith("strcat(sSQL,\" SELECT {FN NOW()} FROM B\");", SMgr.StringEvaluation);
         }
 
         [Fact]
@@ -134,11 +134,11 @@ namespace SQLString.Tests
         {
             StringManager SMgr = Manager("SELECT \"A\" FROM T WHERE B = '\\'", 80, "CSharp", "String");
             Assert.True(SMgr.ProcessSQL());
-            Assert.EndsWith("sSQL += \" SELECT \\\"A\\\" FROM T WHERE B = '\\\\'\";", SMgr.StringEvauation);
+            Assert.EndsWith("sSQL += \" SELECT \\\"A\\\" FROM T WHERE B = '\\\\'\";", SMgr.StringEvaluation);
 
             SMgr = Manager("SELECT \"A\" FROM T", 80, "Visual Basic", "String");
             Assert.True(SMgr.ProcessSQL());
-            Assert.EndsWith("sSQL &= \" SELECT \"\"A\"\" FROM T\"", SMgr.StringEvauation);
+            Assert.EndsWith("sSQL &= \" SELECT \"\"A\"\" FROM T\"", SMgr.StringEvaluation);
         }
 
         [Theory]
@@ -155,7 +155,7 @@ namespace SQLString.Tests
 
             Assert.True(SMgr.ProcessSQL());
 
-            Assert.Equal(szCode, SMgr.StringEvauation);
+            Assert.Equal(szCode, SMgr.StringEvaluation);
         }
 
         [Fact]
