@@ -23,7 +23,7 @@ namespace SQLString.Classes
         /// Connection settings form; every step reads its Connection string and opens its own
         /// connection from it.
         /// </summary>
-        SQLString.Dialogs.fSQLStringSettings val = null;
+        SQLString.Dialogs.fSQLStringSettings frmSettings = null;
         SQLResource RES = null;
         CommonFuntions FUNC = null;
 
@@ -135,7 +135,7 @@ namespace SQLString.Classes
         /// <param name="_res">Form Resource Object</param>
         public DatabaseObjects(SQLString.Dialogs.fSQLStringSettings _frm, SQLResource _res)
         {
-            val = _frm;
+            frmSettings = _frm;
             RES = _res;
             // One helper serves all result list windows shown during the rebuild.
             FUNC = new CommonFuntions();
@@ -220,7 +220,7 @@ namespace SQLString.Classes
         {
             // This connection is opened but not passed to the steps. Each step opens and disposes
             // its own connection, so the steps do not share a session or transaction.
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             try
             {
                 SqlCommand sqlcmd = new SqlCommand();
@@ -283,7 +283,7 @@ namespace SQLString.Classes
         /// <returns>Returns True if Contraints Drop Somehow; False on exception</returns>
         private bool DropConstraints()
         {
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             try
             {
                 // Six slots cover the five drop statements. A statement's slot is filled only if
@@ -303,7 +303,7 @@ namespace SQLString.Classes
                 int iCol = 0;
                 int ret = 0;
 
-                bool bNothingProcessed = false;
+                bool bErrorsRecorded = false;
                 
                 SqlCommand sqlcmd = new SqlCommand();
                 sqlcmd.Connection = dbconn;
@@ -328,15 +328,13 @@ namespace SQLString.Classes
                     if (ret != -1)
                     {
                         retCnst[iCol] = szConstraint.Trim();
-                        // Despite its name, this flag is true when at least one statement was
-                        // recorded.
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                     }
                     sqlcmd.Dispose();
                     iCol++;
                 }
 
-                if (bNothingProcessed)
+                if (bErrorsRecorded)
                 {
                     FUNC.DisplayCommonList(retCnst, "Constraint(s) Erroring During the Drop Phase");
                     SQLString.AppResource.Monitor.sMsg(
@@ -378,7 +376,7 @@ namespace SQLString.Classes
         /// <returns>Returns True if Tables Drop Somehow, False on exception</returns>
         private bool DropTables()
         {
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             try
             {
                 // Six slots, one per drop statement in szSQLDropTables. Adding statements without
@@ -397,7 +395,7 @@ namespace SQLString.Classes
                 int iCol = 0;
                 int ret = 0;
 
-                bool bNothingProcessed = false;
+                bool bErrorsRecorded = false;
 
                 SqlCommand sqlcmd = new SqlCommand();
                 sqlcmd.Connection = dbconn;
@@ -420,13 +418,13 @@ namespace SQLString.Classes
                     if (ret != -1)
                     {
                         retTbl[iCol] = szTable.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                     }
                     sqlcmd.Dispose();
                     iCol++;
                 }
                 
-                if (bNothingProcessed)
+                if (bErrorsRecorded)
                 {
                     FUNC.DisplayCommonList(retTbl, "Table(s) Erroring During the Drop Phase");
                     SQLString.AppResource.Monitor.sMsg(
@@ -466,7 +464,7 @@ namespace SQLString.Classes
         /// <returns>True if Init completes, false on error</returns>
         private bool InitializeDatabase()
         {
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             SqlTransaction sqlTran = null;
             SqlCommand sqlcmd = null;
             try
@@ -515,7 +513,7 @@ namespace SQLString.Classes
                 int iCol = 0, iPrjCol = 0, iDTCtl = 0;
                 int ret = 0;
 
-                bool bNothingProcessed = false, bLng = false, bPrj = false, bDT = false;
+                bool bErrorsRecorded = false, bLng = false, bPrj = false, bDT = false;
 
                 dbconn.Open();
                 sqlcmd = dbconn.CreateCommand();
@@ -539,7 +537,7 @@ namespace SQLString.Classes
                     if (ret != 1 && iCol < 7)
                     {
                         retLang[iCol] = szLangInit.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                         bLng  = true;
                     }
                     sqlcmd.Dispose();
@@ -555,7 +553,7 @@ namespace SQLString.Classes
                     if (ret != 1)
                     {
                         retSQLPrjTp[iPrjCol] = szPrjTp.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                         bPrj = true;
                     }
                     sqlcmd.Dispose();
@@ -571,7 +569,7 @@ namespace SQLString.Classes
                     if (ret != 1 && iDTCtl < 4)
                     {
                         retDatTp[iDTCtl] = szDataTpInit.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                         bDT  = true;
                     }
                     sqlcmd.Dispose();
@@ -580,7 +578,7 @@ namespace SQLString.Classes
                     
                 // Only the first group with failures is shown, in the order T_LANG, project types,
                 // then data types.
-                if (bNothingProcessed)
+                if (bErrorsRecorded)
                 {
                     if (bLng)
                     {
@@ -650,7 +648,7 @@ namespace SQLString.Classes
         /// <returns>True if Operation Completes, False on Error</returns>
         private bool CreateKEYS()
         {
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             try
             {
                 // Six slots for primary keys and three for foreign keys. More statements from RES
@@ -677,7 +675,7 @@ namespace SQLString.Classes
                 int iFkCol = 0;
                 int ret = 0;
 
-                bool bNothingProcessed = false;
+                bool bErrorsRecorded = false;
                 bool bDBOpPK = false;
                 bool bDBOpFK = false;
 
@@ -696,7 +694,7 @@ namespace SQLString.Classes
                     if (ret != -1)
                     {
                         retPrkey[iPkCol] = szPKSQL.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                         bDBOpPK = true;
                     }
                     sqlcmd.Dispose();
@@ -712,14 +710,14 @@ namespace SQLString.Classes
                     if (ret != -1)
                     {
                         retFrnkey[iFkCol] = szFKSQL.Trim();
-                        bNothingProcessed = true;
+                        bErrorsRecorded = true;
                         bDBOpFK = true;
                     }
                     sqlcmd.Dispose();
                     iFkCol++;
                 }
                 
-                if (bNothingProcessed)
+                if (bErrorsRecorded)
                 {
                     // The primary key list takes precedence. Foreign key problems are shown only
                     // when every primary key passed.
@@ -774,7 +772,7 @@ namespace SQLString.Classes
         /// <returns>True if Operation Completes, False on Error</returns>
         private bool CreateDataBase()
         {
-            SqlConnection dbconn = new SqlConnection(val.Connection);
+            SqlConnection dbconn = new SqlConnection(frmSettings.Connection);
             try
             {
                 // Six slots, one per table. A schema with more CREATE statements would throw at
@@ -793,7 +791,7 @@ namespace SQLString.Classes
                 int iCol = 0;
                 int ret = 0;
 
-                bool bNothingProcessed = false;
+                bool bErrorsRecorded = false;
 
                 SqlCommand sqlcmd = new SqlCommand();
                 sqlcmd.Connection = dbconn;
@@ -812,13 +810,13 @@ namespace SQLString.Classes
                         if (ret != -1)
                         {
                             retTbl[iCol] = szTable.Trim();
-                            bNothingProcessed = true;
+                            bErrorsRecorded = true;
                         }
                         sqlcmd.Dispose();
                         iCol++;
                     }
 
-                    if (bNothingProcessed)
+                    if (bErrorsRecorded)
                     {
                         FUNC.DisplayCommonList(retTbl, 
                             "Table(s) Erroring Creation Phase");
@@ -830,7 +828,7 @@ namespace SQLString.Classes
                         return false;
                     }
 
-                    if (!bNothingProcessed)
+                    if (!bErrorsRecorded)
                     {
                         // Seeding runs before the keys are added, so inserts are not checked
                         // against foreign keys while the lookup tables fill.
