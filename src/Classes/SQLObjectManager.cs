@@ -54,12 +54,8 @@ namespace SQLString.Classes
         /// <returns>combo items aka cnt servers, combos databases, databases</returns>
         public SortedList LoadCombos(System.Windows.Forms.ComboBox lstcnt, string szSQLNeeded)
         {
-            string _szConnect = string.Empty;
-                        
             // Always returned, never null; callers get an empty list on every failure path.
             SortedList _lResult = new SortedList();
-
-            _szConnect = Connection;
 
             if (!string.IsNullOrEmpty(Connection))
             {

@@ -19,7 +19,7 @@ namespace SQLString.Classes
             }
             set
             {
-                this["DatabaseServer"] = (string)value;
+                this["DatabaseServer"] = value;
             }
         }
 
@@ -33,7 +33,7 @@ namespace SQLString.Classes
             }
             set
             {
-                this["DatabaseCatalog"] = (string)value;
+                this["DatabaseCatalog"] = value;
             }
         }
 
@@ -47,7 +47,7 @@ namespace SQLString.Classes
             }
             set
             {
-                this["UserID"] = (string)value;
+                this["UserID"] = value;
             }
         }
 
@@ -61,7 +61,7 @@ namespace SQLString.Classes
             }
             set
             {
-                this["UserPassword"] = (string)value;
+                this["UserPassword"] = value;
             }
         }
 
@@ -79,7 +79,7 @@ namespace SQLString.Classes
             }
             set
             {
-                this["IntegratedSecurity"] = (CheckState)value;
+                this["IntegratedSecurity"] = value;
             }
         }
     }
