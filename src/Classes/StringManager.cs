@@ -110,41 +110,41 @@ namespace SQLString.Classes
                         // replaced, for example 40 for a 40-character query. No maximum is given:
                         // the leading space of each segment makes the text one longer.
                         sPreOutContainer = "System.Text.StringBuilder " + UserVariable + " = new System.Text.StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
-                        sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ");\n";
+                        sFirstPart  = UserVariable + ".Append(\"";
+                        sNextPart   = UserVariable.Trim() + ".Append(\"";
+                        sEndOfLine  = "\");\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
                     {
                         sPreOutContainer = "String " + UserVariable + " = string.Empty;\n\n";
-                        sFirstPart  = UserVariable + " = " + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable + " += " + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ";\n";
+                        sFirstPart  = UserVariable + " = \"";
+                        sNextPart   = UserVariable + " += \"";
+                        sEndOfLine  = "\";\n";
                     }
                     break;
                 case cpp:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
                         sPreOutContainer = "System::Text::StringBuilder^ " + UserVariable + " = gcnew System::Text::StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
-                        sFirstPart  = UserVariable + "->Append(" + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable.Trim() + "->Append(" + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ");\n";
+                        sFirstPart  = UserVariable + "->Append(\"";
+                        sNextPart   = UserVariable.Trim() + "->Append(\"";
+                        sEndOfLine  = "\");\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
                     {
                         sPreOutContainer = "String^ " + UserVariable + ";\n\n";
-                        sFirstPart  = UserVariable + " = " + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable + " += " + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ";\n";
+                        sFirstPart  = UserVariable + " = \"";
+                        sNextPart   = UserVariable + " += \"";
+                        sEndOfLine  = "\";\n";
                     }
                     break;
                 case java:
                     if (string.Compare(UserDataType, "StringBuffer") == 0)
                     {
                         sPreOutContainer = "StringBuffer " + UserVariable + " = new StringBuffer(" + StringEvaluation.Length.ToString() + ");\n\n";
-                        sFirstPart  = UserVariable + ".append(" + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable.Trim() + ".append(" + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ");\n";
+                        sFirstPart  = UserVariable + ".append(\"";
+                        sNextPart   = UserVariable.Trim() + ".append(\"";
+                        sEndOfLine  = "\");\n";
                     }
                     // This test is not chained to the StringBuffer one, so "StringBuffer" also
                     // reaches the else-if below; it matches neither, and the StringBuffer parts
@@ -152,16 +152,16 @@ namespace SQLString.Classes
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
                         sPreOutContainer = "StringBuilder " + UserVariable + " = new StringBuilder(" + StringEvaluation.Length.ToString() + ");\n\n";
-                        sFirstPart = UserVariable + ".append(" + string.Format("{0}", '\"');
-                        sNextPart = UserVariable.Trim() + ".append(" + string.Format("{0}", '\"');
-                        sEndOfLine = string.Format("{0}", '\"') + ");\n";
+                        sFirstPart = UserVariable + ".append(\"";
+                        sNextPart = UserVariable.Trim() + ".append(\"";
+                        sEndOfLine = "\");\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
                     {
                         sPreOutContainer = "String " + UserVariable + " = \"\";\n\n";
-                        sFirstPart  = UserVariable + " = " + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable + " += " + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ";\n";
+                        sFirstPart  = UserVariable + " = \"";
+                        sNextPart   = UserVariable + " += \"";
+                        sEndOfLine  = "\";\n";
                     }
                     break;
                 case cUnix:
@@ -170,25 +170,25 @@ namespace SQLString.Classes
                         // The array holds the query, the leading space of the first segment and
                         // the terminator, and starts empty for strcat.
                         sPreOutContainer    = "char " + UserVariable + "[" + (StringEvaluation.Length + 2).ToString() + "] = \"\";\n\n";
-                        sFirstPart          = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
-                        sNextPart           = "strcat(" + UserVariable + ","  + string.Format("{0}", '\"');
-                        sEndOfLine          = string.Format("{0}", '\"') + ");\n";
+                        sFirstPart          = "strcat(" + UserVariable + ",\"";
+                        sNextPart           = "strcat(" + UserVariable + ",\"";
+                        sEndOfLine          = "\");\n";
                     }
                     break;
                 case msvb:
                     if (string.Compare(UserDataType, "StringBuilder") == 0)
                     {
                         sPreOutContainer = "Dim " + UserVariable + " As New System.Text.StringBuilder(" + StringEvaluation.Length.ToString() + ")\n\n";
-                        sFirstPart  = UserVariable + ".Append(" + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable.Trim() + ".Append(" + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + ")\n";
+                        sFirstPart  = UserVariable + ".Append(\"";
+                        sNextPart   = UserVariable.Trim() + ".Append(\"";
+                        sEndOfLine  = "\")\n";
                     }
                     else if (string.Compare(UserDataType, "String") == 0)
                     {
                         sPreOutContainer = "Dim " + UserVariable + " As String = string.Empty\n\n";
-                        sFirstPart  = UserVariable + " = " + string.Format("{0}", '\"');
-                        sNextPart   = UserVariable + " &= " + string.Format("{0}", '\"');
-                        sEndOfLine  = string.Format("{0}", '\"') + "\n";
+                        sFirstPart  = UserVariable + " = \"";
+                        sNextPart   = UserVariable + " &= \"";
+                        sEndOfLine  = "\"\n";
                     }
                     break;
                 default:
